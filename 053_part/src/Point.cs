@@ -1,0 +1,29 @@
+/// <summary>
+/// Mutable two-coordinate point; fields are public, so the accessors are optional.
+/// </summary>
+public class Point
+{
+    // Attributes
+    public int x;
+    public int y;
+
+    public int getX()
+    {
+        return x;
+    }
+
+    public void setX(int nX)
+    {
+        x = nX;
+    }
+
+    public int getY()
+    {
+        return y;
+    }
+
+    public void setY(int nY)
+    {
+        y = nY;
+    }
+}

@@ -1,0 +1,6 @@
+public class TestBed {
+/// <summary>
+/// Starts as null until something assigns att.
+/// </summary>
+public object att = null;
+}

@@ -1,0 +1,29 @@
+/// <summary>
+/// Declares no members; test6d adds its ten thousand static fields at runtime.
+/// </summary>
+public class TestBed {
+	
+	
+	
+	
+}
+
+public class Point {
+	public int x;
+	public int y;
+	public int getX() {
+		int ret = x;
+		return ret;
+	}
+	public void setX(int nX) {
+		x = nX;
+	}
+	public int getY() {
+		int ret = y;
+		return ret;
+	}
+	public void setY(int nY) {
+		y = nY;
+	}
+	
+}
