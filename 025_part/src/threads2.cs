@@ -44,7 +44,7 @@ public class CreatingThreads
 	}
 	
 	System.Console.WriteLine("GOOD, we could access to the modified method.");
-	return -1;
+	return 0;
     }
 
     protected static void ThreadProc() {
