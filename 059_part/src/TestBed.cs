@@ -1,4 +1,4 @@
-public class TestBed {
+public partial class TestBed {
 /// <summary>
 /// Starts as null until something assigns att.
 /// </summary>
