@@ -97,10 +97,14 @@ namespace SuiteTests
         public void ProgramRunnerCountsRightWrongAndNotStarted()
         {
             string dir = Directory.CreateTempSubdirectory().FullName;
-            File.WriteAllLines(Path.Combine(dir, "config.txt"), new[] { Launcher.Program("017_Test"), "no/such/program.dll" });
             string runner = Launcher.Program("068_part");
 
             var (_, output) = Launcher.Run(dir, runner, "dotnet");
+            Assert.Contains("An error ocurred when reading config file.", output);
+            Assert.Contains("Right = 0\nWrong = 0\nNot started = 0", output);
+
+            File.WriteAllLines(Path.Combine(dir, "config.txt"), new[] { Launcher.Program("017_Test"), "no/such/program.dll" });
+            (_, output) = Launcher.Run(dir, runner, "dotnet");
             Assert.Contains("Right = 1\nWrong = 1\nNot started = 0", output);
 
             (_, output) = Launcher.Run(dir, runner, "no-such-launcher");
