@@ -365,12 +365,7 @@ namespace System.Reflection
             }
         }
 
-        public static object invokeStatic(Type t, MethodInfo m, ParameterInfo[] ps, object[] args)
-        {
-            lock (sync)
-                Method(t, m.ToString());
-            return m.Invoke(null, BindingFlags.DoNotWrapExceptions, null, args, null);
-        }
+        public static object invokeStatic(Type t, MethodInfo m, ParameterInfo[] ps, object[] args) => invoke(t, m, ps, args);
 
         public static void setSuper(Type t, Type super, bool classModel)
         {
