@@ -38,8 +38,8 @@ namespace parrotbench
 
         /// <summary>
         /// Takes either a single char or the argument array built by Call. An array is reduced to
-        /// its first element. A string element is read at index 1, past its leading quote: "'a"
-        /// gives 'a'. A null, or an empty array, gives 0.
+        /// its first element. A string element gives its first character: "a" gives 'a'. A null,
+        /// or an empty array, gives 0.
         /// </summary>
         public static object ord(object x)
         {
@@ -52,7 +52,7 @@ namespace parrotbench
                     if (first == null) return 0;
                     else if (first is string)
                     {
-                        int code = first.ToString().Trim()[1];
+                        int code = first.ToString()[0];
                         return code;
                     }
                     else
@@ -155,7 +155,7 @@ namespace parrotbench
             {"t","\t"},
             {"v","\v"},
             {"'","'"},
-            {'"','\"'},
+            {"\"","\""},
             {"\\","\\"}
 		};
 
@@ -251,7 +251,7 @@ namespace parrotbench
         public void write(string s)
         {
             string x = cleanup(s);
-            if (__debug__) Console.WriteLine(x + output + s);
+            if (__debug__) output.write(x);
         }
         public void writeln(string s)
         {
@@ -278,12 +278,12 @@ namespace parrotbench
 
             public override string ToString()
             {
-                return data.ToString();
+                return string.Concat(data.ToArray());
             }
 
             public string getvalue()
             {
-                string stuff = data.ToString();
+                string stuff = string.Concat(data.ToArray());
                 data = new ArrayList();
                 return stuff;
             }
@@ -711,7 +711,8 @@ namespace parrotbench
             {
                 ArrayList toks = new ArrayList();
 
-                char[] VBAR = {'\r', '\n' };
+                // The end marker ends a line too, so no loop reads past the end of the source.
+                char[] VBAR = {'\r', '\n', '\x1A' };
                 char[] QUOTE = {'\"', '\'' };
                 char[] WS = { ' ', '\t' };
                 string[] ops = { "<<", ">>", "<=", ">=", "==", "!=", "//", "**" };
@@ -740,10 +741,24 @@ namespace parrotbench
                         c = this.getc();
                     }
 
+                    if (c == '\x1A')
+                    {
+
+                        // Closes every open block before EOF, so the parser always sees
+                        // balanced INDENT and DEDENT.
+                        while ((int)indents[indents.Count - 1] != 0)
+                        {
+                            indents.RemoveAt(indents.Count - 1);
+                            toks.Add(new Pair(Interpreter.DEDENT, ' '));
+                        }
+
+                        break;
+                    }
+
                     // Comment-only lines are skipped before the indentation check, so they never
                     // emit INDENT or DEDENT.
                     if (c == '#')
-                        while (Array.IndexOf(VBAR, c) == -1) // not \r or \n
+                        while (Array.IndexOf(VBAR, c) == -1) // not \r, \n or the end marker
                             c = this.getc();
                     else
                     {
@@ -766,7 +781,7 @@ namespace parrotbench
                             }
                         }
 
-                        while (Array.IndexOf(VBAR, c) == -1)    // not \r or \n
+                        while (Array.IndexOf(VBAR, c) == -1)    // not \r, \n or the end marker
                         {
 
                             if (char.IsLetter(c) || c == '_')
@@ -797,7 +812,8 @@ namespace parrotbench
                                 string s = c.ToString();
                                 c = this.getc();
                                 // The closing delimiter must match the opening quote character. A
-                                // \r or \n before it throws. The token text keeps both quotes.
+                                // \r, \n or the end marker before it throws. The token text keeps
+                                // both quotes.
                                 while (c.ToString() != delim)
                                 {
                                     if (Array.IndexOf(VBAR, c) != -1)
@@ -847,23 +863,9 @@ namespace parrotbench
                         }
 
                         toks.Add(new Pair(Interpreter.NEWLINE, ' '));
-                        // Reading past the newline here is what lets the end marker be seen right
-                        // after the final line.
-                        c = this.getc();
-
-                        if (c == '\x1A')
-                        {
-
-                            // Closes every open block before EOF, so the parser always sees
-                            // balanced INDENT and DEDENT.
-                            while ((int)indents[indents.Count - 1] != 0)
-                            {
-                                indents.RemoveAt(indents.Count - 1);
-                                toks.Add(new Pair(Interpreter.DEDENT, ' '));
-                            }
-
-                            break;
-                        }
+                        // Reading past the newline here is what lets the end marker be seen at the
+                        // start of the next line; a line that the end marker closed reads no further.
+                        if (c != '\x1A') c = this.getc();
                     }
                 }
 
@@ -970,6 +972,7 @@ namespace parrotbench
             public override string ToString()
             {
                 object[] o = new object[this.Count];
+                this.Keys.CopyTo(o, 0);
                 Array.Sort(o);
                 StringBuilder sb = new StringBuilder(25);
                 sb.Append("{,");
@@ -1064,9 +1067,8 @@ namespace parrotbench
             { }
 
             /// <summary>
-            /// The collected values come back as an enumerator only when the body ends through a
-            /// return with no value. A return with a value throws, and a body that just falls off
-            /// its end returns null.
+            /// The collected values come back as an enumerator when the body falls off its end or
+            /// ends through a return with no value. A return with a value throws.
             /// </summary>
             public override object __call__(object[] args)
             {
@@ -1087,7 +1089,7 @@ namespace parrotbench
 
                     return returnables.GetEnumerator();
                 }
-                return null;              
+                return returnables.GetEnumerator();
             }
 
             public override string ToString()
@@ -1111,7 +1113,7 @@ namespace parrotbench
 
             /// <summary>
             /// Define uses this to choose between Generator and Function when the def statement
-            /// runs. Only Yield, and While or If bodies that contain one, report true.
+            /// runs. Only Yield, and While, For or If bodies that contain one, report true.
             /// </summary>
             public virtual bool isgenerator()
             {
@@ -1255,6 +1257,11 @@ namespace parrotbench
                 if (Node.instrument)
                     y.return_call(sb.ToString());
                 return sb.ToString();
+            }
+
+            public override bool isgenerator()
+            {
+                return Interpreter.isgenerator(this.body);
             }
 
             public override object eval(Dict globals, Dict locals)
@@ -1960,9 +1967,9 @@ namespace parrotbench
 
                 }
                 object l = this.expr.eval(globals, locals);
-                // Reflects a public field of the runtime type by name and returns the FieldInfo
-                // itself, or null when there is no such field.
-                object r = l.GetType().GetField(this.name);
+                // Reflects a public field of the runtime type by name and returns its value, or
+                // null when there is no such field.
+                object r = l.GetType().GetField(this.name)?.GetValue(l);
                 if (Node.instrument)
                     y.return_call(r);
                 return r;
@@ -2032,9 +2039,9 @@ namespace parrotbench
                 }
                 else
                 {
-                    // Non-string containers must be object[] with an int index. A boxed long or
-                    // double from arithmetic fails this cast.
-                    object q = ((object[])expr)[(int)this.index.eval(globals, locals)];
+                    // Non-string containers must be object[]. The index may be any number, such as
+                    // the boxed long of a numeric literal.
+                    object q = ((object[])expr)[Convert.ToInt32(this.index.eval(globals, locals))];
                     if (Node.instrument)
                         y.return_call(q);
                     return q;
@@ -2050,7 +2057,7 @@ namespace parrotbench
 
                 }
                 object[] expr = (object[])this.expr.eval(globals, locals);
-                expr[(int)this.index.eval(globals, locals)] = val;
+                expr[Convert.ToInt32(this.index.eval(globals, locals))] = val;
                 if (Node.instrument)
                     y.return_call(null);
             }
@@ -2240,9 +2247,8 @@ namespace parrotbench
                 if (octals == null)
                     octals = @"01234567";
 
-                // Only the closing quote is dropped. The opening quote stays in the value, which
-                // is why ord reads index 1.
-                string s = this.literal.Substring(0, this.literal.Length - 1);//remove quote at end
+                // Both quotes are dropped: the value is the text between them.
+                string s = this.literal.Substring(1, this.literal.Length - 2);//remove quotes
 
                 // Without a backslash the text is returned as it stands, with no escape
                 // processing.
@@ -2263,13 +2269,16 @@ namespace parrotbench
 
                     char ch, c, t;
                     string tmp, tmp2;
-                    for (int j = 0; j < tuff.Count; ++j)
+                    // j follows it, so the characters that an escape reads through it are not read
+                    // again.
+                    for (int j = 0; j < tuff.Count; j = it.MoveNext() ? (int)it.Current : tuff.Count)
                     {
                         ch = s[j];
                         if (ch != '\\') nstr.Add(ch);
                         else
                         {
 
+                            it.MoveNext();
                             j = (int)it.Current;
                             ch = s[j];
 
@@ -2281,14 +2290,14 @@ namespace parrotbench
                                 it.MoveNext();
                                 t = s[(int)it.Current];
                                 tmp = "" + c + t;
-                                nstr.Add(int.Parse(tmp, System.Globalization.NumberStyles.HexNumber).ToString());
+                                nstr.Add((char)int.Parse(tmp, System.Globalization.NumberStyles.HexNumber));
                             }
 
                             else if (octals.IndexOf(ch) != -1)
                             {
+                                tmp2 = "";
                                 if ((j + 1 < s.Length) && (octals.IndexOf(s[j + 1]) != -1))
                                 {
-                                    tmp2 = "";
                                     it.MoveNext();
                                     tmp2 = tmp2 + s[(int)it.Current];
                                     if ((j + 2 < s.Length) && (octals.IndexOf(s[j + 2]) != -1))
@@ -2297,13 +2306,13 @@ namespace parrotbench
                                         tmp2 = tmp2 + s[(int)it.Current];
                                     }
                                 }
-                                nstr.Add(int.Parse("" + ch));
+                                nstr.Add((char)Convert.ToInt32("" + ch + tmp2, 8));
                             }
-                            else nstr.Add(simple_escapes[ch]);
+                            else nstr.Add(simple_escapes[ch.ToString()]);
                         }
                     }
 
-                    string result = nstr.ToString();
+                    string result = string.Concat(nstr.ToArray());
                     if (Node.instrument)
                         y.return_call(result);
                     return result;
@@ -2383,14 +2392,14 @@ namespace parrotbench
                 return sb.ToString();
             }
             /// <summary>
-            /// Checks run in order and later hits win: globals override locals, and the names ord
-            /// and len override both. An unbound name comes back as null.
+            /// Checks run in order and later hits win: locals override globals, and the names ord
+            /// and len override both. An unbound name throws NameError.
             /// </summary>
             public override object eval(Dict globals, Dict locals)
             {
                 instrumentCall y = null;
                 object val = null;
-                bool succeed = true;
+                bool succeed = false;
                 if (Node.instrument)
                 {
                     y = new instrumentCall("Name.eval", null);
@@ -2402,7 +2411,7 @@ namespace parrotbench
                     val = locals[name];
                     succeed = true;
                 }
-                if (globals[name] != null)
+                if (globals[name] != null && locals[name] == null)
                 {
                     val = globals[name];
                     succeed = true;

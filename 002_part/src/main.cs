@@ -618,7 +618,8 @@ return __temp70;}
 public  System.Collections.IEnumerator tokenize() {
 
 System.Collections.ArrayList result = new System.Collections.ArrayList();
-char[] newlines = new char[]{'\r', '\n'};
+// The end marker ends a line too, so no loop reads past the end of the source.
+char[] newlines = new char[]{'\r', '\n', '\x1A'};
 char[] quotes = new char[]{'"', '\''};
 char[] whitespace = new char[]{' ', '\t'};
 string[] operators = new string[]{"<<", ">>", "<=", ">=", "==", "!=", "//", "**"};
@@ -638,6 +639,14 @@ indent = indent + 1; }
 indent = 0; }
 c = getc();
 }
+// At end of input, every still-open block is closed so that INDENT and DEDENT tokens always
+// balance before EOF. The end marker stops the loop at the start of any line.
+if (c == 26) {
+while ((int)(indents[indents.Count - 1]) != 0) {
+result.Add(new Pair(b0.DEDENT, ' '));
+indents.RemoveAt( indents.Count - 1 );
+}
+break; }
 // A line whose first non-blank character is '#' is skipped before the indent check, so comment
 // lines never produce INDENT or DEDENT tokens.
 if (c == '#') {
@@ -679,9 +688,8 @@ string q = c.ToString();
 string temp = c.ToString();
 c = getc();
 while (c.ToString() != q) {
-// A newline before the closing quote is an error. The EOF check inside this branch only matters if
-// the end marker is also in the newlines set, which it is not, so an unterminated string at end of
-// input keeps reading.
+// A newline before the closing quote is an error, and so is the end marker, which the newlines set
+// holds: an unterminated string at end of input is a SyntaxError.
 if (System.Array.IndexOf( newlines, c ) != -1) {
 if (c == 26) {
 throw new System.Exception("SyntaxError: EOF in string"); }
@@ -723,15 +731,9 @@ result.Add(new Pair(b0.OPERATOR, op)); }
 // Every physical line that is not a comment line ends with a NEWLINE token, even if it is empty
 // after leading whitespace.
 result.Add(new Pair(b0.NEWLINE, ' '));
-c = getc();
-// At end of input, every still-open block is closed so that INDENT and DEDENT tokens always
-// balance before EOF. Only a line ending followed directly by the end marker stops the loop.
-if (c == 26) {
-while ((int)(indents[indents.Count - 1]) != 0) {
-result.Add(new Pair(b0.DEDENT, ' '));
-indents.RemoveAt( indents.Count - 1 );
-}
-break; }
+// A line that the end marker closed reads no further.
+if (c != 26) {
+c = getc(); }
 }
 }
 // The whole token list is built eagerly and then handed out as an enumerator. The Parser advances
@@ -1112,9 +1114,9 @@ this.body = body;
 this.globals = globals;
 }
 public  void makeLocals(object[] args) {
-// Locals are reused across calls and cleared first. This means recursive or re-entrant calls to
-// the same Function share one Dict.
-locals.Clear();
+// Every call gets a fresh Dict, so a recursive or re-entrant call to the same Function leaves the
+// locals of the call it interrupts alone.
+locals = new Dict();
 {int _41ai; for (_41ai = 0; _41ai < this.args.Length;_41ai += 1 ) {
 locals.Add(this.args [_41ai], args [_41ai]); }
 }
@@ -1163,12 +1165,12 @@ foreach ( object _42rci in b0.geneval( body, globals, locals ) ){
 object val = _42rci;
 vals.Add(val);
 }
-__temp89= null; 
+__temp89= vals.GetEnumerator(); 
 }
  catch(DoReturn __3exbe){
 object exc = (object)__3exbe;
-// Only a bare return is allowed inside a generator. When it returns normally with no DoReturn, the
-// result is null rather than an enumerator.
+// Only a bare return is allowed inside a generator. Like a body that runs to its end, it gives the
+// enumerator of the yielded values.
 if (((DoReturn)exc).val != null) {
 throw new System.Exception("'return' with argument in generator"); }
 __temp89= vals.GetEnumerator(); 
