@@ -132,7 +132,7 @@ namespace TestSetSuper{
 		public static bool testMember (object[] mems, string name) {
 			String[] all = TestFun.toStringArray (mems);
 			foreach (String s in all)
-				if (s.Equals (name)) return true;
+				if (s.Trim().Equals (name.ToLower())) return true;
 			return false;
 		}
 	}

@@ -91,8 +91,8 @@ namespace TestSetSuper
                 if (m[i] is MemberInfo)
                 {
                     res[i] = getFullName((MemberInfo)m[i]);
-                    // Output is lower-cased so that comparison in testMembers ignores case;
-                    // testMember compares against these lower-cased strings as given.
+                    // Output is lower-cased so that comparison in testMembers and testMember
+                    // ignores case.
                     res[i] = res[i].ToLower();
                 }
                 else
@@ -181,7 +181,7 @@ namespace TestSetSuper
         {
             String [] memsStr = TestFun.toStringArray(mems);
             for (int i=0; i<memsStr.Length; i++)
-                if (memsStr[i].Equals(name))
+                if (memsStr[i].Trim().Equals(name.ToLower()))
                     return true;
             return false;
         }

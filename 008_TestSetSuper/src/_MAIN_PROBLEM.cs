@@ -166,7 +166,7 @@ public static bool testMember(Object[] mems, string name)
 string[] entities = TestFun.toStringArray(mems);
 
 foreach (string s in entities)
-if (s.Equals(name))
+if (s.Trim().Equals(name.ToLower()))
 return true;
 // no match was found
 return false;

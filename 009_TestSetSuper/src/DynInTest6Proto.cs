@@ -194,11 +194,11 @@ namespace TestSetSuper
         //validates if the member "String name" is amongst "mems"
         public static bool testMember(Object[] mems, String name)
         {
-            // Unlike testMembers, the name here is compared exactly against lowercased signatures,
-            // so it must already be lowercase and unpadded.
+            // As in testMembers, the name is lowered and the signatures trimmed before they are
+            // compared.
             String[] sig = TestFun.toStringArray(mems);
             foreach (String s in sig)
-                if (s.Equals(name))
+                if (s.Trim().Equals(name.ToLower()))
                     return true;
             return false;
         }

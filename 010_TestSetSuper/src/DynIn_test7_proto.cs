@@ -176,7 +176,7 @@ namespace TestSetSuper
         public static bool testMember (object[] mems, string name){
             string[] ms = TestFun.toStringArray(mems);
             foreach(string s in ms)
-                if (s.Equals(name))
+                if (s.Trim().Equals(name.ToLower()))
                     return true;
             return false;
         }

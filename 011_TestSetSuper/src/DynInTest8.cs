@@ -178,11 +178,11 @@ namespace TestSetSuper
 
     public static Boolean testMember(Object[] mems, String name)
     {
-      // Unlike testMembers, this neither lowers nor trims the given name, while member strings are
-      // lowered, so a name must already be lower case to match.
+      // As in testMembers, the given name is lowered and the member strings trimmed before they
+      // are compared.
       String[] n = TestFun.toStringArray(mems);
       foreach (String s in n)
-        if (s.Equals(name)) return true;
+        if (s.Trim().Equals(name.ToLower())) return true;
       return false;
     }
   }

@@ -160,7 +160,7 @@ namespace TestSetSuper {
         public static bool testMember(Object[] mems, String name) {
             String[] sigsNames = TestFun.toStringArray(mems);
             foreach (String methodSig in sigsNames)
-                if (methodSig.Equals(name))
+                if (methodSig.Trim().Equals(name.ToLower()))
                     return true;
             return false;
         }

@@ -192,7 +192,7 @@ namespace TestSetSuper
         {
             String[] ms = TestFun.toStringArray(mems);
             foreach(String s in ms)
-                if(s.Equals(name))
+                if(s.Trim().Equals(name.ToLower()))
                     return true;
 
             return false;

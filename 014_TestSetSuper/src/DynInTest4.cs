@@ -181,7 +181,7 @@ namespace TestSetSuper {
 		public static bool testMember(Object[] mems,String name){
 			String[] members=TestFun.toStringArray(mems);
 			foreach(String s in members)
-				if(s.Equals(name))
+				if(s.Trim().Equals(name.ToLower()))
 					return true;
 			return false;
 		}

@@ -158,7 +158,7 @@ namespace TestSetSuper
   {
    string[] sMems = TestFun.toStringArray(mems);
    foreach (string a in sMems)
-    if (a.Equals(name))
+    if (a.Trim().Equals(name.ToLower()))
      return true;
    return false;
   }

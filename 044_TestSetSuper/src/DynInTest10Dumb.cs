@@ -176,11 +176,10 @@ namespace TestSetSuper
 			return true;
 		}
 		public static bool testMember(object[] mems,string name){
-			// Comparison is against the lowercased text, so name must already be lowercase to ever
-			// match.
+			// Comparison is against the lowercased, trimmed text, so name is lowered to match.
 			string[] toTest = TestFun.toStringArray(mems);
 			foreach (string s in toTest)
-				if (s.Equals(name))
+				if (s.Trim().Equals(name.ToLower()))
 					return true;
 			return false;
 		}
