@@ -94,12 +94,12 @@ class complexNumber {
     
     // returns this^n
     public complexNumber cpow(int n) {
-        // This starts from a copy of the value, so n = 1 returns that value unchanged, and n <= 1
-        // runs no multiplications.
-        complexNumber x = new complexNumber(v0, v1);
+        // This starts from one and multiplies n times, so n = 0 returns one and n = 1 the value
+        // itself.
+        complexNumber x = new complexNumber(1.0, 0.0);
         
-        // for (n-1)
-        for (int i = 1; i < n; i++)
+        // for (n)
+        for (int i = 0; i < n; i++)
             x = x.mul(this);
         
         return x;
@@ -117,7 +117,7 @@ class complexNumber {
         // right half-plane
         if(xnorm>=0.0)
             if(ynorm>=0.0) ret = Math.Acos(xnorm);
-            else ret = Math.Asin(ynorm);
+            else ret = 2.0*Math.Acos(-1.0)+Math.Asin(ynorm);
             
         // left half-plane
         if(xnorm<0.0)
@@ -135,12 +135,12 @@ class complexNumber {
         // x^N*xN + x^N-1*xN-1 + x1*X1+x0
 
         //-> (((xN*x + xN-1)*x + ...x0)
-        // like that, there are (grad-1) multiplications in the algorithm
+        // like that, there are grad multiplications in the algorithm
         
         complexNumber complexNumber = new complexNumber(poly[grad],0.0);
         // Horner form: each pass multiplies the accumulator by this value and adds the next
-        // coefficient downward. The poly array must hold at least grad+1 entries.
-        for(int i=grad-1;i>0;i--){
+        // coefficient downward, down to poly[0]. The poly array must hold at least grad+1 entries.
+        for(int i=grad-1;i>=0;i--){
             
             // multiplication with "z"
             var tmp = complexNumber.mul(this);
@@ -152,7 +152,7 @@ class complexNumber {
     
     public complexNumber df(int grad, Int32[] poly) {
         // calculate the derivative f'(z) - see f(z)
-        complexNumber fnumber = new complexNumber(poly[grad],0.0);
+        complexNumber fnumber = new complexNumber(grad*poly[grad],0.0);
         for(int i=grad-1;i>0;i--){
             var tmp = fnumber.mul(this);
             

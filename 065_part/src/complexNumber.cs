@@ -79,13 +79,12 @@ class complexNumber {
     }
 
     /// <summary>
-    /// Repeated multiplication: n = 3 gives z*z*z. Any n of 1 or less returns a copy of z, so n = 0
-    /// does not give 1.
+    /// Repeated multiplication: n = 3 gives z*z*z, and n = 0 gives 1.
     /// </summary>
     public complexNumber cpow(int n) {
-        complexNumber result = new complexNumber(v0, v1);
+        complexNumber result = new complexNumber(1.0, 0.0);
 
-        for (int i = 1; i < n; i++) {
+        for (int i = 0; i < n; i++) {
             result = result.mul(this);
         }
 
@@ -105,8 +104,9 @@ class complexNumber {
             if (normV1 >= 0) {
                 arg = Math.Acos(normV0);
             } else {
-                // A negative result here, e.g. -pi/4 for (1, -1), is not wrapped into [0, 2*pi).
-                arg = Math.Asin(normV1);
+                // Asin gives a negative angle here, e.g. -pi/4 for (1, -1), so it is wrapped into
+                // [0, 2*pi).
+                arg = 2.0 * Math.Acos(-1.0) + Math.Asin(normV1);
             }
         }
 
