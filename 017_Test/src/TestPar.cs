@@ -18,7 +18,7 @@ namespace Test{
 			// otherwise.
 			return c1+ts.c1==6?0:1;
 		}
-		public static void Main(string[] args){
+		public static int Main(string[] args){
 			Console.WriteLine("\n\nStarting simple parameter test....");
 			Test a= new Test();
 			Test2 b =new Test2();
@@ -26,6 +26,8 @@ namespace Test{
 			int c=0;
 			c+=a.test(1, 2, 3, 4, 5, 6);
 			c+=a.test2(b);
+			// The count is the exit code, so any mismatch fails the run.
+			return c;
 		}
 	}
 }

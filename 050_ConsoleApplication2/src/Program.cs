@@ -83,11 +83,11 @@ namespace ConsoleApplication2
             {
                 new Program().call(o1, "greet");
                 Console.WriteLine("WRONG, no exception was fired and the invocation was not allowed:\n");
+                return -1;
             }
             catch (Exception e)
             {
                 Console.WriteLine("GOOD, the invocation was not allowed and produced the following exception:\n" + e + "\n");
-                return -1;
             }
             return 0;
         }

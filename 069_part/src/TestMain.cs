@@ -193,9 +193,9 @@ public class TestMain {
         Console.WriteLine("The result of passing the message " + methodName + " to the object " + figure + " is \"" +
                           result + "\".");
         var methodsFromClass = new Methods();
-        // Methods.getX always returns -1, so this check only passes when the figure's getX returns
-        // -1 as well.
-        if (methodsFromClass.getX() != figure.getX()) {
+        // Methods.getX always returns -1, so this check only passes when the getX invoked on the
+        // figure returns -1 as well.
+        if (methodsFromClass.getX() != result) {
             Console.WriteLine("WRONG, the value of " + methodName + " is not the same as the one from Methods::" +
                               methodName + ".");
             return -1;

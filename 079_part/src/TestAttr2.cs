@@ -15,13 +15,14 @@ class TestAttr2
         try {
             RuntimeStructuralFieldInfo field = new RuntimeStructuralFieldInfo("_size",typeof(int),(0), FieldAttributes.Public);
             // ArrayList already has a private "_size" field, so this adds a field of the same
-            // name; the test counts an exception here as failure but goes on.
+            // name; the test counts an exception here as failure.
             NativeStructural.addField(array, field);
             Console.WriteLine("GOOD, no error was reported (this operation has no computation.");
         }
         catch(Exception e) {
             Console.WriteLine(e);
             Console.WriteLine("WRONG, an error was reported when trying to add an existing non-reflective field.");
+            return -1;
         }
 
         // first we check the initial value of the field.
