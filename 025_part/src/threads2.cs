@@ -5,7 +5,8 @@ public class Methods {
     }
 }
 public class DoNothing { 
-    public static int end=0;
+    // Volatile: the second thread spins on it, and must see the first thread's write.
+    public static volatile int end=0;
     public void write() {
 	for (int i = 0; i<10000; i++)
  	    System.Console.Write('.');
@@ -67,7 +68,7 @@ public class CreatingThreads
 
     protected static void ThreadProc2() {
 	System.Console.WriteLine("Starting second thread...");
-	int i=1000;
+	int i=0;
 	try {
 	    while (i<1000) {
 		i++;

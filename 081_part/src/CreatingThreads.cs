@@ -80,9 +80,10 @@ public class CreatingThreads
     protected static void ThreadProc2()
     {
         Console.WriteLine("Starting second thread...");
-        int i = 1000;
+        int i = 0;
         try
         {
+            // A short delay, meant to let the first thread enter write before it is deleted.
             for (; i < 1000; ++i) ;
 
             // delete the Method
