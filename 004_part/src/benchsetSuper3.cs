@@ -26,14 +26,14 @@ internal class TestSetSuperFinal
 
         for (int i = 0; i < LOOPS; i++)
         {
-            // TimeOfDay wraps at midnight, so a run crossing it adds a large negative interval to
-            // diff.
-            tk1 = System.DateTime.Now.TimeOfDay.TotalMilliseconds;
+            // The readings are a monotonic clock's, in milliseconds, so a run crossing midnight
+            // still adds the true interval to diff.
+            tk1 = System.Diagnostics.Stopwatch.GetTimestamp() * 1000.0 / System.Diagnostics.Stopwatch.Frequency;
             // MidWidget's base becomes OtherLeafWidget, so nflatb can then be invoked with Ping,
             // which MidWidget does not inherit by default.
             System.Reflection.NativeStructural.setSuper(typeof(MidWidget), typeof(OtherLeafWidget), true);
             System.Reflection.NativeStructural.invoke(nflatb, fF, fF.GetParameters(), args);
-            tk2 = System.DateTime.Now.TimeOfDay.TotalMilliseconds;
+            tk2 = System.Diagnostics.Stopwatch.GetTimestamp() * 1000.0 / System.Diagnostics.Stopwatch.Frequency;
             diff = diff + (tk2-tk1);
             // Restoring BaseWidget after the second timestamp keeps the swap back out of the
             // measured time, and every iteration starts from the declared hierarchy.

@@ -18,7 +18,7 @@ public static int testLimit = 2500;
 // Test invoking methods on a type that were added later using IL injection
 public void test6b() {
     Console.WriteLine("Begin test 6b: Invoking methods that were added to a class (using IL instructions)");
-    // These are wall-clock readings in milliseconds, held as doubles. totalTime adds up the
+    // These are clock readings in milliseconds, held as doubles. totalTime adds up the
     // measured span; it starts at zero and is added to once.
     double totalTime = 0;
     double t0 = 0;
@@ -38,9 +38,9 @@ public void test6b() {
     // stay ahead of this line and of the calls.
     TestBed tb = new TestBed(); 
     // The start time is read here, after setup, so that only the invocations are measured.
-    // TimeOfDay.TotalMilliseconds is the time since local midnight. The difference t1 - t0 is
-    // therefore the elapsed time only while both readings fall on the same day.
-    t0 = DateTime.Now.TimeOfDay.TotalMilliseconds;
+    // The readings are a monotonic clock's, in milliseconds, so t1 - t0 is the elapsed time even
+    // across midnight.
+    t0 = System.Diagnostics.Stopwatch.GetTimestamp() * 1000.0 / System.Diagnostics.Stopwatch.Frequency;
 // Each call passes the constant 3, and no return value is used. This straight run of direct calls
 // reaches metb0 through metb2499 in index order, one call apiece. Written this way, the timed
 // section holds no loop counter, name lookup or reflection invoke, just the call sites themselves.
@@ -2552,7 +2552,7 @@ tb.metb2499(3);
         // The end time is read right after the last call, so the span covers all 2500 invocations.
         // For example, t0 = 1000.0 and t1 = 1012.5 give an elapsed time of 12.5 ms, or about 0.005
         // ms per call.
-        t1 = DateTime.Now.TimeOfDay.TotalMilliseconds; 
+        t1 = System.Diagnostics.Stopwatch.GetTimestamp() * 1000.0 / System.Diagnostics.Stopwatch.Frequency; 
         // The span is added to totalTime rather than assigned. Because it is added only once here,
         // the printed value equals t1 - t0.
         totalTime += t1 - t0; 

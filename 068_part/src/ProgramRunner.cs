@@ -62,7 +62,8 @@ class ProgramRunner
 		        if(exProgram == "ildasm")
                     start.Arguments += " /out="+programs[i].ToString().Replace("exe", "il");
         		// Run the external process & wait for it to finish
-        		Process proc = Process.Start(start);
+        		// Disposed at the end of this pass, with its pipe handles.
+        		using Process proc = Process.Start(start);
 				// Output is read fully before WaitForExit, so a child that fills the redirected
 				// pipe cannot block waiting for a reader.
 				string output = proc.StandardOutput.ReadToEnd();
