@@ -10,29 +10,24 @@ internal class TestSetSuperFinal
         double tk2 = 0;
         double diff = 0;
 
-        MidWidget nflatb = new MidWidget();
+        MidWidget widget = new MidWidget();
 
         // Ping is resolved once outside the loop, so only the swap and the invoke are timed, not
         // the method lookup.
-        System.Reflection.MethodInfo fF = typeof(OtherLeafWidget).GetMethod("Ping");
+        System.Reflection.MethodInfo ping = typeof(OtherLeafWidget).GetMethod("Ping");
 
-        object[] args;
-
-        {
-            // Ping takes no parameters, so an empty array is passed on every call.
-            object[] tmp = {};
-            args = tmp;
-        }
+        // Ping takes no parameters, so an empty array is passed on every call.
+        object[] args = {};
 
         for (int i = 0; i < LOOPS; i++)
         {
             // The readings are a monotonic clock's, in milliseconds, so a run crossing midnight
             // still adds the true interval to diff.
             tk1 = System.Diagnostics.Stopwatch.GetTimestamp() * 1000.0 / System.Diagnostics.Stopwatch.Frequency;
-            // MidWidget's base becomes OtherLeafWidget, so nflatb can then be invoked with Ping,
+            // MidWidget's base becomes OtherLeafWidget, so widget can then be invoked with Ping,
             // which MidWidget does not inherit by default.
             System.Reflection.NativeStructural.setSuper(typeof(MidWidget), typeof(OtherLeafWidget), true);
-            System.Reflection.NativeStructural.invoke(nflatb, fF, fF.GetParameters(), args);
+            System.Reflection.NativeStructural.invoke(widget, ping, ping.GetParameters(), args);
             tk2 = System.Diagnostics.Stopwatch.GetTimestamp() * 1000.0 / System.Diagnostics.Stopwatch.Frequency;
             diff = diff + (tk2-tk1);
             // Restoring BaseWidget after the second timestamp keeps the swap back out of the
