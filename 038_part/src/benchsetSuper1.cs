@@ -43,10 +43,10 @@ class TestSetSuperFinal {
 
         double beginTime = 0, endTime = 0, totalTime = 0;
         object retObj = 0;
-        // Looked up but never invoked; retObj and mfArgs also stay unused.
-        System.Reflection.MethodInfo mf = typeof(OtherLeafItem).GetMethod(
+        // Looked up but never invoked; retObj and emptyActionArgs also stay unused.
+        System.Reflection.MethodInfo emptyAction = typeof(OtherLeafItem).GetMethod(
             "EmptyAction");
-        object[] mfArgs = new object[0];
+        object[] emptyActionArgs = new object[0];
 
         for (int i = 0; i < LOOPS; ++i) {
             obj = new LeafItem();
