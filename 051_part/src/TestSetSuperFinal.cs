@@ -46,10 +46,9 @@ class TestSetSuperFinal {
     double dur = 0d;
     // Created once before the loop, so every pass reuses an object allocated under the original
     // hierarchy.
-    ChainMiddle b = new ChainMiddle();
+    ChainMiddle middle = new ChainMiddle();
     object[] args = new object[0];
-    MethodInfo mi_f = typeof(SecondLeaf).GetMethod("DoNothing");
-    object[] paramList = args;
+    MethodInfo doNothing = typeof(SecondLeaf).GetMethod("DoNothing");
     for (int j = 0; j < LOOPS; j++) {
       // TimeOfDay resets at midnight, so a run crossing it would add a large negative interval to
       // dur.
@@ -57,7 +56,7 @@ class TestSetSuperFinal {
       System.Reflection.NativeStructural.setSuper(typeof(ChainMiddle), typeof(SecondLeaf), false);
       // DoNothing is declared on SecondLeaf, yet it is invoked on a ChainMiddle instance, which
       // depends on the parent swap above having taken effect.
-      System.Reflection.NativeStructural.invoke(b, mi_f, mi_f.GetParameters(), paramList);
+      System.Reflection.NativeStructural.invoke(middle, doNothing, doNothing.GetParameters(), args);
       t2 = DateTime.Now.TimeOfDay.TotalMilliseconds;
       dur = dur + (t2 - t1);
       // Parent is restored outside the timed window, so only the swap and the call count; each
