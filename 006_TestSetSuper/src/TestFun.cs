@@ -8,7 +8,7 @@ namespace TestSetSuper
 	partial class TestFun{
 		public static String getFullName(MemberInfo m){
 			if (m is MethodInfo)
-				return ((MethodInfo)m).ToString();
+				return m.ToString();
 			else
 				return m.Name;
 		}
