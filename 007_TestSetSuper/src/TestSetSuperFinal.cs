@@ -79,7 +79,7 @@ namespace TestSetSuper
         public static String getFullName(MemberInfo m)
         {
             if (m is MethodInfo)
-                return ((MethodInfo)m).ToString();
+                return m.ToString();
             else 
                 return m.Name;
         }
@@ -215,34 +215,34 @@ namespace TestSetSuper
             NativeStructural.setSuper (typeof(LeafNode), typeof(SideNode), true);
             // The count must match exactly: five fields, five declared or added methods and the
             // four System.Object methods make 14.
-            String [] arr2 = {/*fields*/ "a", "c", "g", "an", "anObj",
+            String [] expected = {/*fields*/ "a", "c", "g", "an", "anObj",
                               /*methods*/ "Void ma()", "Void mc()", "Void mg()", "Void anM()",
                               "Void anMObj()", "System.Type GetType()", "System.String ToString()", "Boolean Equals(System.Object)", "Int32 GetHashCode()"};
             
-            if (Validation.testMembers(NativeStructural.getMembers(o), arr2)) Console.WriteLine("t10:   OK"); else {Console.WriteLine ("t10:   NOT OK");return -1;}
+            if (Validation.testMembers(NativeStructural.getMembers(o), expected)) Console.WriteLine("t10:   OK"); else {Console.WriteLine ("t10:   NOT OK");return -1;}
             
             // Only t1 changes here; the LeafNode type and o keep their SideNode parent.
             NativeStructural.setSuper (t1, typeof(OtherLeafNode), true);
-            String [] arrA5 = {/*fields*/ "f", "e", "d",
+            String [] expected2 = {/*fields*/ "f", "e", "d",
                                 /*methods*/ "Void mf()", "Void me()", "Void md()", "System.Type GetType()", "System.String ToString()", "Boolean Equals(System.Object)", "Int32 GetHashCode()"};
-            if (Validation.testMembers (NativeStructural.getMembers(t1), arrA5)) Console.WriteLine("t10:   OK (2nd)"); else { Console.WriteLine ("t10:   NOT OK (2nd)");return -1;}
+            if (Validation.testMembers (NativeStructural.getMembers(t1), expected2)) Console.WriteLine("t10:   OK (2nd)"); else { Console.WriteLine ("t10:   NOT OK (2nd)");return -1;}
             
             // Putting MiddleNode back as the parent restores b and mb and removes g and mg, while
             // the added an, anObj, anM and anMObj stay on o.
             NativeStructural.setSuper (typeof(LeafNode), typeof(MiddleNode), true);
-            String [] arr4 = {/*fields*/ "a", "c", "b", "an", "anObj",
+            String [] expected3 = {/*fields*/ "a", "c", "b", "an", "anObj",
                                 /*methods*/ "Void ma()", "Void mc()", "Void mb()", "Void anM()",
                                 "Void anMObj()", "System.Type GetType()", "System.String ToString()", "Boolean Equals(System.Object)", "Int32 GetHashCode()"};
-            if (Validation.testMembers(NativeStructural.getMembers(o), arr4)) Console.WriteLine("t10:   OK (3rd)"); else { Console.WriteLine ("t10:   NOT OK (3rd)");return -1;}
+            if (Validation.testMembers(NativeStructural.getMembers(o), expected3)) Console.WriteLine("t10:   OK (3rd)"); else { Console.WriteLine ("t10:   NOT OK (3rd)");return -1;}
             
             // t1 goes back to LeafNode, which now has MiddleNode as its parent again, so the
             // type-level an and anM come back but the object-level members of o do not.
             NativeStructural.setSuper (t1, typeof(LeafNode), true);
             // Four fields plus four LeafNode-chain methods plus four System.Object methods make 12
             // expected entries.
-            String [] arrB7 = {/*fields*/ "a", "b", "c", "an",
+            String [] expected4 = {/*fields*/ "a", "b", "c", "an",
                                 /*methods*/ "Void ma()", "Void mb()", "Void mc()", "Void anM()", "System.Type GetType()", "System.String ToString()", "Boolean Equals(System.Object)", "Int32 GetHashCode()"};
-            if (Validation.testMembers (NativeStructural.getMembers(t1), arrB7)) Console.WriteLine("t10:   OK (4th)"); else { Console.WriteLine ("t10:   NOT OK (4th)");return -1;}
+            if (Validation.testMembers (NativeStructural.getMembers(t1), expected4)) Console.WriteLine("t10:   OK (4th)"); else { Console.WriteLine ("t10:   NOT OK (4th)");return -1;}
             
             return 0; // all pass
         }
