@@ -182,12 +182,12 @@ ItemLeaf c = new ItemLeaf();
 NativeStructural.setSuper(c, typeof(OtherLeaf), false);
 // After switching to OtherLeaf the object is expected to expose only OtherLeaf's methods, yet keep
 // its own fields BaseValue, MiddleValue and LeafValue.
-string[] sub2 = new string[]
+string[] expected = new string[]
 {
 "Void ShowOtherBase()","Void ShowOtherMiddle()","Void ShowOtherLeaf()","System.Type GetType()",
 "System.String ToString()","Boolean Equals(System.Object)","Int32 GetHashCode()","BaseValue","MiddleValue","LeafValue"
 };
-if(Validation.testMembers(NativeStructural.getMembers(c), sub2))
+if(Validation.testMembers(NativeStructural.getMembers(c), expected))
 Console.WriteLine("t2:   OK");
 else
 {
@@ -199,12 +199,12 @@ return -1;
 RuntimeStructuralFieldInfo rsfi = new RuntimeStructuralFieldInfo ("an", typeof(int), -1);
 NativeStructural.addField(c, rsfi);
 // Same list plus the added field "an", so 11 members in total.
-string[] sub3 = new string[]
+string[] expected2 = new string[]
 {
 "Void ShowOtherBase()","Void ShowOtherMiddle()","Void ShowOtherLeaf()","System.Type GetType()",
 "System.String ToString()","Boolean Equals(System.Object)","Int32 GetHashCode()","BaseValue","MiddleValue","LeafValue", "an"
 };
-if(Validation.testMembers(NativeStructural.getMembers(c), sub3))
+if(Validation.testMembers(NativeStructural.getMembers(c), expected2))
 Console.WriteLine("t2:   OK (2nd)");
 else
 {
@@ -216,12 +216,12 @@ return -1;
 NativeStructural.setSuper(c, typeof(ItemLeaf), false);
 // Switching back restores the Item methods, while the added field "an" is expected to survive the
 // round trip.
-string[] sub4 = new string[]
+string[] expected3 = new string[]
 {
 "Void ShowBase()","Void ShowMiddle()","Void ShowLeaf()","System.Type GetType()",
 "System.String ToString()","Boolean Equals(System.Object)","Int32 GetHashCode()","BaseValue","MiddleValue","LeafValue", "an"
 };
-if(Validation.testMembers(NativeStructural.getMembers(c), sub4))
+if(Validation.testMembers(NativeStructural.getMembers(c), expected3))
 Console.WriteLine("t2:   OK (3rd)");
 else
 {
