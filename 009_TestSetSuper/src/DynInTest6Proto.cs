@@ -84,7 +84,7 @@ namespace TestSetSuper
         public static string getFullName(MemberInfo m)
         {
             if (m is MethodInfo)
-                return ((MethodInfo) m).ToString();
+                return m.ToString();
             return m.Name;
 
         }
@@ -218,10 +218,10 @@ namespace TestSetSuper
             // After this call obj should show only BaseRecord and SiblingRecord methods, while all
             // three fields BaseValue, DerivedValue and LeafValue remain among its members.
             NativeStructural.setSuper(obj, typeof(SiblingRecord), false);
-            String[] c1 = { "Void PrintBase()", "Void PrintSibling()", "System.Type GetType()", "System.String ToString()",
+            String[] expected = { "Void PrintBase()", "Void PrintSibling()", "System.Type GetType()", "System.String ToString()",
                 "Boolean Equals(System.Object)", "Int32 GetHashCode()",
                 "BaseValue", "DerivedValue", "LeafValue" };
-            if (Validation.testMembers(NativeStructural.getMembers(obj), c1))
+            if (Validation.testMembers(NativeStructural.getMembers(obj), expected))
                 Console.WriteLine("t6:   OK");
             else { 
                 Console.WriteLine("t6:   NOT OK"); 
@@ -233,10 +233,10 @@ namespace TestSetSuper
                 // The method is added to SiblingRecord, not to obj, so the check below shows that
                 // obj sees members added to its new parent type.
                 NativeStructural.addMethod(typeof(SiblingRecord), mAdded);
-                String[] c11 = { "Void PrintBase()", "Void PrintSibling()", "System.Type GetType()", "Void anM()",
+                String[] expected2 = { "Void PrintBase()", "Void PrintSibling()", "System.Type GetType()", "Void anM()",
                 "System.String ToString()", "Boolean Equals(System.Object)", "Int32 GetHashCode()",
                 "BaseValue", "DerivedValue", "LeafValue" };
-            if (Validation.testMembers(NativeStructural.getMembers(obj), c11))
+            if (Validation.testMembers(NativeStructural.getMembers(obj), expected2))
                 Console.WriteLine("t6:   OK (2nd)");
             else
             {
@@ -246,13 +246,13 @@ namespace TestSetSuper
 
             // Once LeafRecord is restored, anM and PrintSibling must no longer be listed; the
             // count check in testMembers fails if either remains.
-            String[] c22 = { "Void PrintBase()", "Void PrintDerived()", "Void PrintLeaf()", 
+            String[] expected3 = { "Void PrintBase()", "Void PrintDerived()", "Void PrintLeaf()", 
                 "System.Type GetType()",
                 "System.String ToString()", "Boolean Equals(System.Object)", "Int32 GetHashCode()",
                 "BaseValue", "DerivedValue", "LeafValue" };
             // Restoring the original type undoes the earlier move within the same object.
             NativeStructural.setSuper(obj, typeof(LeafRecord), false);
-            if (Validation.testMembers(NativeStructural.getMembers(obj), c22))
+            if (Validation.testMembers(NativeStructural.getMembers(obj), expected3))
                 Console.WriteLine("t6:   OK (3rd)");
             else
             {
