@@ -76,7 +76,7 @@ namespace TestSetSuper
         public static string getFullName (MemberInfo m)
         {
             if (m is MethodInfo)
-                return ((MethodInfo)m).ToString();
+                return m.ToString();
             else
                 return m.Name;
         }
@@ -170,8 +170,8 @@ namespace TestSetSuper
         }
 
         /// <summary>
-        /// Unlike testMembers, this is an exact, case-sensitive match against lowercased strings,
-        /// so name must already be lowercase to match.
+        /// As in testMembers, the name is lowered and the signatures trimmed before they are
+        /// compared.
         /// </summary>
         public static bool testMember (object[] mems, string name){
             string[] ms = TestFun.toStringArray(mems);
