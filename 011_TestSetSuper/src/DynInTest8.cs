@@ -84,7 +84,7 @@ namespace TestSetSuper
     public static String getFullName(MemberInfo m)
     {
       if (m is MethodInfo)
-        return ((MethodInfo)m).ToString();
+        return m.ToString();
       else return m.Name;
     }
 
