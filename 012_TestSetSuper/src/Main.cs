@@ -72,7 +72,7 @@ namespace TestSetSuper {
             // MethodInfo.ToString gives the return type and parameters, e.g. "Void mb()"; fields
             // and other members give only their name, e.g. "b".
             if (m is MethodInfo)
-                return ((MethodInfo)m).ToString();
+                return m.ToString();
             return m.Name;
         }
 
@@ -258,10 +258,10 @@ namespace TestSetSuper {
                 return -1;
             }
 
-            String[] S_b_2 = new String[] { "Void ma()", "Void mb()",
+            String[] S_b4 = new String[] { "Void ma()", "Void mb()",
                             "System.Type GetType()", "System.String ToString()", "Boolean Equals(System.Object)", "Int32 GetHashCode()",
                             "a", "b", "an" };
-            if (Validation.testMembers(NativeStructural.getMembers(b), S_b_2))
+            if (Validation.testMembers(NativeStructural.getMembers(b), S_b4))
                 Console.WriteLine("t8:   OK (7th)");
             else {
                 Console.WriteLine("t8:   NOT OK (7th)");
