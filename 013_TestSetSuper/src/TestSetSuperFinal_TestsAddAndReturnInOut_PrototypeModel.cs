@@ -78,7 +78,7 @@ namespace TestSetSuper
         public static String getFullName(MemberInfo m)
         {
             if (m is MethodInfo)
-                return ((MethodInfo)m).ToString();
+                return m.ToString();
 
             return m.Name;
         }
@@ -300,11 +300,11 @@ namespace TestSetSuper
                 return -1; //finish
             }
 
-            String[] n5_c2 = { "Void ma()", "Void mb()", "Void mc()",  "System.Type GetType()",
+            String[] n6 = { "Void ma()", "Void mb()", "Void mc()",  "System.Type GetType()",
                             "System.String ToString()", "Boolean Equals(System.Object)","Int32 GetHashCode()",
                             "a", "b", "c", "anObj"};
 
-            if (Validation.testMembers(NativeStructural.getMembers(c2), n5_c2))
+            if (Validation.testMembers(NativeStructural.getMembers(c2), n6))
                 Console.WriteLine("t9:   OK (6th)");
             else
             {
