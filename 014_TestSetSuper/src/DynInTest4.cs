@@ -199,14 +199,14 @@ namespace TestSetSuper {
 			// Setting G as the base moves c out of its hierarchy, so afterwards only A and G
 			// members plus the object methods are expected, and b, c, mb and mc must be gone.
 			NativeStructural.setSuper(c,typeof(G),true);
-			String[] s0i1={"Void ma()","Void mg()","System.Type GetType()", "System.String ToString()","Boolean Equals(System.Object)","Int32 GetHashCode()","a","g"};
-			if(Validation.testMembers(NativeStructural.getMembers(c),s0i1))
+			String[] expected={"Void ma()","Void mg()","System.Type GetType()", "System.String ToString()","Boolean Equals(System.Object)","Int32 GetHashCode()","a","g"};
+			if(Validation.testMembers(NativeStructural.getMembers(c),expected))
 				Console.WriteLine("t4:   OK"); else {Console.WriteLine("t4:   NOT OK"); return -1;}
 			// Passing typeof(C) as the new base puts the object back in its own hierarchy, so a, b
 			// and c with ma, mb and mc must all be visible again.
 			NativeStructural.setSuper(c,typeof(C),true);
-			String[] s0i2={"Void ma()","Void mb()","Void mc()","System.Type GetType()", "System.String ToString()","Boolean Equals(System.Object)","Int32 GetHashCode()","a","b","c"};
-			if(Validation.testMembers(NativeStructural.getMembers(c),s0i2))
+			String[] expected2={"Void ma()","Void mb()","Void mc()","System.Type GetType()", "System.String ToString()","Boolean Equals(System.Object)","Int32 GetHashCode()","a","b","c"};
+			if(Validation.testMembers(NativeStructural.getMembers(c),expected2))
 				Console.WriteLine("t4:   OK (2nd)"); else {Console.WriteLine("t4:   NOT OK (2nd)"); return -1;}
 
 
