@@ -181,8 +181,8 @@ namespace TestSetSuper
       Console.WriteLine("t5:   OK");
    else { Console.WriteLine("t5:   NOT OK"); return -1; }
    // The field "an" is of type Int32; the -1 is passed on as given.
-   RuntimeStructuralFieldInfo statusAN = new RuntimeStructuralFieldInfo("an", typeof(System.Int32), -1);
-   NativeStructural.addField(c, statusAN);
+   RuntimeStructuralFieldInfo anField = new RuntimeStructuralFieldInfo("an", typeof(System.Int32), -1);
+   NativeStructural.addField(c, anField);
    string[] shouldHaveAfterAddField = {"Void ShowBase()", "Void ShowSibling()", "System.Type GetType()", "System.String ToString()", "Boolean Equals(System.Object)", "Int32 GetHashCode()", "BaseNumber", "MiddleNumber", "LeafNumber", "an" };
    if (Validation.testMembers(NativeStructural.getMembers(c), shouldHaveAfterAddField))
       Console.WriteLine("t5:   OK (2nd)");
