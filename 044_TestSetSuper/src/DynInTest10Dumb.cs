@@ -83,7 +83,7 @@ namespace TestSetSuper
 			// Methods print their full signature so overloads stay distinct; fields and other
 			// members print only their name.
 			if (m is MethodInfo)
-				return ((MethodInfo)m).ToString();
+				return m.ToString();
 			else
 				return m.Name;
 		}
