@@ -73,22 +73,22 @@ class Test {
 	test();
 	
 	Console.WriteLine("\nAdd method implemented by the interface to derived:");
-	MethodInfo firstMI = (typeof(Methods)).GetMethod("m2");
-	NativeStructural.addMethod(typeof(Derived), firstMI);
+	MethodInfo method = (typeof(Methods)).GetMethod("m2");
+	NativeStructural.addMethod(typeof(Derived), method);
 	test();
 	
 	Console.WriteLine("\nDelete a method implemented by the interface to derived:");
-	firstMI = (typeof(Derived)).GetMethod("m1");
+	method = (typeof(Derived)).GetMethod("m1");
 	// The method is identified by MethodInfo.ToString(), its signature text, which is why it is
 	// read from Derived before removal.
-	NativeStructural.removeMethod(typeof(Derived), firstMI.ToString());
+	NativeStructural.removeMethod(typeof(Derived), method.ToString());
 	test();
 	
 	Console.WriteLine("\nDelete the method from Base and Derived:");
-	firstMI = (typeof(Derived)).GetMethod("m3");
-	NativeStructural.removeMethod(typeof(Derived), firstMI.ToString());
+	method = (typeof(Derived)).GetMethod("m3");
+	NativeStructural.removeMethod(typeof(Derived), method.ToString());
 	// Derived is changed before Base, and test2 runs only after both removals.
-	NativeStructural.removeMethod(typeof(Base), firstMI.ToString());
+	NativeStructural.removeMethod(typeof(Base), method.ToString());
 
 	try {
 	    test2();
