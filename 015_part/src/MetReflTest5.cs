@@ -27,10 +27,8 @@ public class Main1
         TestBed testObj = new TestBed();
 
         double totTime = 0, curTime = 0, endTime = 0;
-        object[] args;
-        object[] iargs = new object[1];
-        iargs[0] = 3;
-        args = iargs;
+        object[] args = new object[1];
+        args[0] = 3;
         int i;
         // GetMethod returns null because Holder declares no method of this name, so each call
         // below fails and the failure is swallowed.
