@@ -5,7 +5,7 @@ public class Main1
     {
         System.Console.WriteLine("Begin test 6: Invoking methods that were added to a class");
 
-        TestBed X1 = new TestBed();
+        TestBed testBed = new TestBed();
         System.Reflection.MethodInfo M = null;
         double elapsed_time = 0;
         double end_time = 0; double beg_time = 0;
@@ -24,7 +24,7 @@ public class Main1
             // count negative.
             beg_time = System.DateTime.Now.TimeOfDay.TotalMilliseconds;
 
-            System.Reflection.NativeStructural.invoke(X1, M, M.GetParameters(), Params);
+            System.Reflection.NativeStructural.invoke(testBed, M, M.GetParameters(), Params);
 
             end_time = System.DateTime.Now.TimeOfDay.TotalMilliseconds;
 
