@@ -7,8 +7,8 @@ public class Main1 {
 	Console.WriteLine("Begin method test 4: Invoking existing coded methods");
 	Holder holder = new Holder();	
 	double duration = 0;
-	double st = 0;
-	double al = 0;
+	double start = 0;
+	double end = 0;
 
 	MethodInfo metMethod;
 	object[] codedArgs = {3};
@@ -20,10 +20,10 @@ public class Main1 {
             // code -1.
             metMethod = typeof(Holder).GetMethod("met" + i);
             // Only the invoke is timed; lookup and GetParameters stay outside the measured span.
-            st = DateTime.Now.TimeOfDay.TotalMilliseconds;
+            start = DateTime.Now.TimeOfDay.TotalMilliseconds;
             NativeStructural.invoke(holder, metMethod, metMethod.GetParameters(), codedArgs);
-	    al = DateTime.Now.TimeOfDay.TotalMilliseconds;
-	    duration += (al - st);
+	    end = DateTime.Now.TimeOfDay.TotalMilliseconds;
+	    duration += (end - start);
 	}
 	Console.WriteLine("Elapsed time = " + duration);
     }
