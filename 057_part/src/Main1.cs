@@ -46,10 +46,10 @@ public class Main1
 	
 	public static int Main(string[] args)
 	{
-		Main1 t9 = new Main1();
+		Main1 main1 = new Main1();
 		try
 		{
-			t9.test11();
+			main1.test11();
 		}
 		catch (System.Exception e)
 		{
