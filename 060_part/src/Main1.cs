@@ -80,9 +80,9 @@ public class Main1
 	/// Returns 0 on success; any exception from the test is printed and gives -1.
 	/// </summary>
 	public static int Main(String[] args) {
-		Main1 t2 = new Main1();
+		Main1 main1 = new Main1();
 		try {
-		  t2.test7();
+		  main1.test7();
 		} catch (Exception e) {
 		  Console.WriteLine(e);
 		  return -1;
