@@ -6,15 +6,13 @@ public class Point {
     public object x;
     public object y;
     public object getX() {
-        object result = x;
-        return result;
+        return x;
     }
     public void setX(object nX) {
         x = nX;
     }
     public object getY() {
-        object result = y;
-        return result;
+        return y;
     }
     public void setY(object nY) {
         y = nY;
