@@ -7,14 +7,12 @@ public class Point
 
 	public int getX()
 	{
-		int retV = x;
-		return retV;
+		return x;
 	}
 	
 	public int getY()
 	{
-		int retV = y;
-		return retV;
+		return y;
 	}
 	
 	public void setX(int nX)
