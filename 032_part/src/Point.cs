@@ -5,8 +5,8 @@ public class Point
 {
     public int x, y;
 
-    public int getX() { int t = x; return t; }
+    public int getX() { return x; }
     public void setX(int nX) { x = nX; }
-    public int getY() { int t = y; return t; }
+    public int getY() { return y; }
     public void setY(int nY) { y = nY; }
 }
