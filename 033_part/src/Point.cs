@@ -3,13 +3,9 @@ public class Point
     public int x;
     public int y;
 
-    /// <summary>
-    /// Reads the field through a local, then returns it.
-    /// </summary>
     public int getX()
     {
-        int a = x;
-        return a;
+        return x;
     }
 
     public void setX(int nX)
@@ -19,8 +15,7 @@ public class Point
 
     public int getY()
     {
-        int a = y;
-        return a;
+        return y;
     }
 
     public void setY(int nY)
