@@ -35,7 +35,7 @@ public class TestMain
             // Only the addField call is timed; building the name and field info stays outside the
             // window, so totalTime sums pure addition cost.
             startTime = DateTime.Now.TimeOfDay.TotalMilliseconds;
-            NativeStructural.addField (testBed, (RuntimeStructuralFieldInfo)field);
+            NativeStructural.addField (testBed, field);
             stopTime = DateTime.Now.TimeOfDay.TotalMilliseconds;
             // TimeOfDay wraps at midnight, so a run crossing it can yield a negative interval
             // here.
