@@ -13,9 +13,9 @@ public class Point
     public int x;
     public int y;
 
-    public int getX() { int z = x; return z; }
+    public int getX() { return x; }
     public void setX(int nX) { x = nX; }
-    public int getY() { int z = y; return z; }
+    public int getY() { return y; }
     public void setY(int nY) { y = nY; }
 }
 
