@@ -17,8 +17,7 @@ public class Point
 
     public int getX()
     {
-        int tempX = x;
-       return tempX;
+        return x;
     }
 
     public void setX(int nX)
@@ -28,8 +27,7 @@ public class Point
 
     public int getY()
     {
-        int tempY = y;
-        return tempY;
+        return y;
     }
 
     public void setY(int nY)
