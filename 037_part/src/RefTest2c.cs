@@ -10,8 +10,7 @@ public class Point {
     public int y;
 
     public int getX(){
-        int q = x;
-        return q;
+        return x;
     }
 
     public void setX(int nX){
@@ -20,8 +19,7 @@ public class Point {
 
     public int getY()
     {
-        int q = y;
-        return q;
+        return y;
     }
 
     public void setY(int nY)
