@@ -10,8 +10,7 @@ public class Point
 
     public int getX()
     {
-        int r = x;
-        return r;
+        return x;
     }
 
     public void setX(int nX)
@@ -20,8 +19,7 @@ public class Point
     }
     public int getY()
     {
-        int r = y;
-        return r;
+        return y;
     }
 
     public void setY(int nY)
