@@ -5,8 +5,7 @@ public class Point {
 	public int y;
 
 	public int getX() {
-		int local = x;
-		return (local);
+		return x;
 	}
 	
 	public void setX(int nX) {
@@ -14,8 +13,7 @@ public class Point {
 	}
 	
 	public int getY() {
-		int local = y;
-		return (local);
+		return y;
 	}
 	
 	public void setY(int nY) {
