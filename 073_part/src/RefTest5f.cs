@@ -12,8 +12,7 @@ public class Point
 
     public int getX()
     {
-        int xx = x;
-        return xx;
+        return x;
     }
     public void setX(int nX)
     {
@@ -21,8 +20,7 @@ public class Point
     }
     public int getY()
     {
-        int xx = y;
-        return xx;
+        return y;
     }
     public void setY(int nY)
     {
