@@ -12,15 +12,13 @@ public class Point {
 	public int x;
 	public int y;
 	public int getX() {
-		int ret = x;
-		return ret;
+		return x;
 	}
 	public void setX(int nX) {
 		x = nX;
 	}
 	public int getY() {
-		int ret = y;
-		return ret;
+		return y;
 	}
 	public void setY(int nY) {
 		y = nY;
