@@ -11,8 +11,7 @@ public class Point
 
     public int getX()
     {
-        int x1 = x;
-        return x1;
+        return x;
     }
 
     public void setX(int nX)
@@ -22,8 +21,7 @@ public class Point
 
     public int getY()
     {
-        int y1 = y;
-        return y1;
+        return y;
     }
 
     public void setY(int nY)
@@ -33,9 +31,7 @@ public class Point
 
     public override string ToString()
     {
-        string s;
-        s = "(" + x + "," + y + ")";
-            return s;
+        return "(" + x + "," + y + ")";
     }
 }
 
