@@ -13,9 +13,7 @@ public class Point
     public int y;
 
     public int getX () {
-	int intLocalReferenceType;
-	intLocalReferenceType = x;
-	return intLocalReferenceType;
+	return x;
     }
 
     public void setX (int nX) {
@@ -23,9 +21,7 @@ public class Point
     }
 
     public int getY () {
-	int intLocalReferenceType;
-	intLocalReferenceType = y;
-	return intLocalReferenceType;
+	return y;
     }
 
     public void setY (int nY) {
@@ -34,10 +30,7 @@ public class Point
 		
     public override string ToString ()
     {
-	string stringLocalReferenceType;
-		
-	stringLocalReferenceType = "(" + this.x + "," + this.y + ")";
-	return stringLocalReferenceType;
+	return "(" + this.x + "," + this.y + ")";
     }
 }
 
@@ -84,18 +77,15 @@ public class TestMain {
     /// </summary>
     public static int Main (string[] args) {
 	TestMain instance;
-	int result;
 
 	try {
 	    instance = new TestMain ();
 	    instance.test2();
 	} catch (Exception e) {
 	    Console.WriteLine (e);
-	    result = -1;
-	    return result;
+	    return -1;
 	}
-	result = 0;
-	return result;
+	return 0;
     }
 
 }
