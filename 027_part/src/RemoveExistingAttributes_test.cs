@@ -38,11 +38,10 @@ public class TestMain  {
 			// Wall-clock time of day is used, so a run crossing midnight yields a negative
 			// interval in the total.
 			delete1 = DateTime.Now.TimeOfDay.TotalMilliseconds;
-			Type attributes = typeof(TestBed);
 			// Field names are built as "att" plus the counter, so TestBed must declare att0
 			// through att9999; each pass removes a different field, and any failure ends the loop
 			// and makes Main return -1.
-			System.Reflection.NativeStructural.removeField(attributes, string.Concat("att", ctr));
+			System.Reflection.NativeStructural.removeField(typeof(TestBed), string.Concat("att", ctr));
 			delete2 = DateTime.Now.TimeOfDay.TotalMilliseconds;
 			totalDelete += delete2 - delete1;
 		}
