@@ -1,9 +1,9 @@
 public class Point {
     public int x;
     public int y;
-    public int getX() { int r = this.x; return r;}
+    public int getX() { return this.x;}
     public void setX(int nX) { this.x = nX;}
-    public int getY() { int r = this.y; return r;}
+    public int getY() { return this.y;}
     public void setY(int nY) { this.y = nY;}
 }
 public class TestMain {
