@@ -18,16 +18,16 @@ public class TestMain {
             } catch(Exception e) {
             }
         }
-        double my_tf  = DateTime.Now.TimeOfDay.TotalMilliseconds;
-        Console.WriteLine("Elapsed time = " + (my_tf - ti));
+        double tf  = DateTime.Now.TimeOfDay.TotalMilliseconds;
+        Console.WriteLine("Elapsed time = " + (tf - ti));
     }
 
 
     public static int Main(string[] args) {
-        TestMain olt = new TestMain();
+        TestMain testMain = new TestMain();
 
         try {
-            olt.test6();
+            testMain.test6();
         } catch (Exception e) {
             Console.WriteLine(e);
             // Any escaping exception is printed and reported as exit code -1.
