@@ -28,7 +28,7 @@ public class TestMain {
 
     public void test4Acc() {
         Console.WriteLine("Begin test 1f: Adding object attributes to a class (accesing them)");
-        TestBed obj4p = new TestBed();
+        TestBed testBed = new TestBed();
         
         RuntimeStructuralFieldInfo mfi;
         Point p = new Point();
@@ -50,7 +50,7 @@ public class TestMain {
             // finish smaller than start and adds a negative amount to elapsed.
             start = DateTime.Now.TimeOfDay.TotalMilliseconds;
             NativeStructural.addField(typeof(TestBed), mfi);
-            NativeStructural.getField(obj4p, fieldName);
+            NativeStructural.getField(testBed, fieldName);
 
             finish = DateTime.Now.TimeOfDay.TotalMilliseconds;
             elapsed += (finish - start);
