@@ -6,9 +6,7 @@ public class Point {
     public int y;
 
     public int getX() {
-        int val;
-        val = this.x;
-        return val;
+        return this.x;
     }
 
     public void setX(int nX) {
@@ -16,9 +14,7 @@ public class Point {
     }
 
     public int getY() {
-        int val;
-        val = this.y;
-        return val;
+        return this.y;
     }
 
     public void setY(int nY) {
