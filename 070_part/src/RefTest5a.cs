@@ -13,30 +13,19 @@ public class Point
 
   public int getX()
   {
-    int returnValue;
-    
-    returnValue = x;
-    return returnValue;
+    return x;
   }
   public void setX(int nX) { x = nX; }
   
   public int getY()
   {
-    int returnValue;
-
-    returnValue = y;
-
-    return returnValue;
+    return y;
   }
   public void setY(int nY) { y = nY; }
   
   public override string ToString()
   {
-    string returnValue;
-
-    returnValue = "(" + x + "," + y + ")";
-
-    return returnValue;
+    return "(" + x + "," + y + ")";
   }
 }
 
