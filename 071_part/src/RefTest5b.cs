@@ -27,8 +27,7 @@ public class Point {
 
     public override string ToString() {
 
-        string s1 = "(" + x + "," + y + ")";
-        return s1;
+        return "(" + x + "," + y + ")";
     }
 
 }
