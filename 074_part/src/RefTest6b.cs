@@ -25,10 +25,10 @@ public class TestMain
 // Remove all attributes that we expect to exist -- note that this may leave the class 
 //  unusable.
 
-      TestBed t1 = new TestBed();
+      TestBed testBed = new TestBed();
 
       double t0 = 0;
-      double t2 = 0;
+      double t1 = 0;
       double tTotal = 0;
 
       for (int i = 0; i < testLimit; i++)
@@ -41,9 +41,9 @@ public class TestMain
          // number of fields TestBed declares.
          NativeStructural.removeField(typeof(TestBed), "att"+i);
 
-         t2 = System.DateTime.Now.TimeOfDay.TotalMilliseconds;
+         t1 = System.DateTime.Now.TimeOfDay.TotalMilliseconds;
 
-         tTotal += (t2 - t0);
+         tTotal += (t1 - t0);
       }
 
       System.Console.WriteLine("Elapsed time = "+ tTotal);
