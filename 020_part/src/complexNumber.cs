@@ -22,14 +22,12 @@ class complexNumber {
     // get copp: -x -iy
     public complexNumber copp() {
         // This is the additive inverse, so a.add(a.copp()) gives 0 + 0i.
-        complexNumber r = new complexNumber(v0*-1.0, v1*-1.0);
-        return r;
+        return new complexNumber(v0*-1.0, v1*-1.0);
     }
 
     // get conjugate: x - iy
     public complexNumber conj() {
-        complexNumber r = new complexNumber(v0, v1*-1.0);
-        return r;
+        return new complexNumber(v0, v1*-1.0);
     }
     
     /// <summary>
@@ -44,41 +42,35 @@ class complexNumber {
     // square "A^2"
     public complexNumber square() {
         // (x+iy)(x+iy) -> (x²-y²) + (2xy)i
-        complexNumber r = new complexNumber((v0*v0-v1*v1), (2.0*v0*v1));
-        return r;
+        return new complexNumber((v0*v0-v1*v1), (2.0*v0*v1));
     }
 
     // addition "A+B"
     public complexNumber add(complexNumber y) {
         // (x+iy)(u+vi) -> (x+u) + (y+v)i
-        complexNumber r = new complexNumber((v0+y.v0),(v1+y.v1));
-        return r;
+        return new complexNumber((v0+y.v0),(v1+y.v1));
     }
 
     // subtraction "A-B"
     public complexNumber sub(complexNumber y) {
         // (x+iy)(u+vi) -> (x-u) + (y-v)i
-        complexNumber r = new complexNumber((v0-y.v0),(v1-y.v1));
-        return r;
+        return new complexNumber((v0-y.v0),(v1-y.v1));
     }
 
     // multiplication "A×B"
     public complexNumber mul(complexNumber y) {
         // (x+iy)(u+vi) -> (xu-yv) + (xv+yu)i
-        complexNumber r = new complexNumber((v0*y.v0-v1*y.v1),(v0*y.v1+v1*y.v0));
-        return r;
+        return new complexNumber((v0*y.v0-v1*y.v1),(v0*y.v1+v1*y.v0));
     }
     
     public complexNumber crmul(double y) {
         // crmul: complex real multiplication
         // [...] -> (xy) + (yy)i
-        complexNumber r = new complexNumber(v0*y,v1*y);
-        return r;
+        return new complexNumber(v0*y,v1*y);
     }
     
     public complexNumber sin() {
-        complexNumber r = new complexNumber(Math.Sin(v0)*Math.Cosh(v1),Math.Cos(v0)*Math.Sinh(v1));
-        return r;
+        return new complexNumber(Math.Sin(v0)*Math.Cosh(v1),Math.Cos(v0)*Math.Sinh(v1));
     }
     
     // cdiv without using Cordic Algorithm
@@ -137,17 +129,17 @@ class complexNumber {
         //-> (((xN*x + xN-1)*x + ...x0)
         // like that, there are grad multiplications in the algorithm
         
-        complexNumber complexNumber = new complexNumber(poly[grad],0.0);
+        complexNumber result = new complexNumber(poly[grad],0.0);
         // Horner form: each pass multiplies the accumulator by this value and adds the next
         // coefficient downward, down to poly[0]. The poly array must hold at least grad+1 entries.
         for(int i=grad-1;i>=0;i--){
             
             // multiplication with "z"
-            var tmp = complexNumber.mul(this);
+            var tmp = result.mul(this);
             
-            complexNumber = tmp.add(new complexNumber(poly[i],0.0));
+            result = tmp.add(new complexNumber(poly[i],0.0));
         }
-        return complexNumber;
+        return result;
     }
     
     public complexNumber df(int grad, Int32[] poly) {
