@@ -14,8 +14,7 @@ class clRoots {
         grad = 0;
         root = new complexNumber[MAX_ROOTS];
         for (int i = 0; i < MAX_ROOTS; i++) {
-            complexNumber z0 = new complexNumber(0.0, 0.0);
-            root[i] = z0;
+            root[i] = new complexNumber(0.0, 0.0);
         }
     }
 
