@@ -20,10 +20,10 @@ class Program {
     {
       // The result is cast to MethodWrap; any exception from this lookup also lands in the catch
       // below.
-      anInstanceMethodInfo = ((MethodWrap)NativeStructural.getMethod(anInstanceType, typeof(void), aName, anInvokeParams as object[])).mInfo;
+      anInstanceMethodInfo = ((MethodWrap)NativeStructural.getMethod(anInstanceType, typeof(void), aName, anInvokeParams)).mInfo;
       Console.WriteLine("MethodInfo: " + anInstanceMethodInfo);
       if(anInstanceMethodInfo != null)
-        NativeStructural.invoke(anInstanceType, anInstanceMethodInfo, anInstanceMethodInfo.GetParameters(), anInvokeParams as object[]);
+        NativeStructural.invoke(anInstanceType, anInstanceMethodInfo, anInstanceMethodInfo.GetParameters(), anInvokeParams);
       // Reached when invoke returns normally or no MethodInfo was found; either way the test
       // fails.
       Console.WriteLine("WRONG, a instance method could be called using a type.");
