@@ -13,8 +13,7 @@ partial class BenchmarkCSharp {
 		BenchmarkCSharp csbench = new BenchmarkCSharp();
 		// This evaluates to 1, so mm receives 1000.
 		int n = 30 / 30;
-        object t = csbench.mm(n * 1000);
-		object msecs = t;
+        object msecs = csbench.mm(n * 1000);
         Console.WriteLine("Total C# benchmark time: " + msecs + " ms");
         Console.WriteLine ("End C# benchmark");
     }
