@@ -14,9 +14,8 @@ class BenchmarkCSharp
         BenchmarkCSharp bc = new BenchmarkCSharp();
         int factor = 10;
          // 10 * 100000 gives one million appends.
-         object l = bc.sc(factor * 100000);
-        object ll = l;
-        System.Console.WriteLine("Total C# benchmark time: " + ll + " ms");
+         object msecs = bc.sc(factor * 100000);
+        System.Console.WriteLine("Total C# benchmark time: " + msecs + " ms");
         System.Console.WriteLine("End C# benchmark");
     }
 
@@ -38,7 +37,6 @@ class BenchmarkCSharp
         object elap = ((TimeSpan)elapsedTime).TotalMilliseconds;
         System.Console.WriteLine("String Concat. (fixed) elapsed time: " + elap + " ms - " + sb.Length);
 
-        object result = elap;
-        return result;
+        return elap;
     }
 }
