@@ -25,9 +25,8 @@ partial class BenchmarkCSharp
         // go
         object result = bm.except(len * 10000);
         // print results
-        object gT = result;
         // Prints the elapsed milliseconds that except also printed with the counters.
-        System.Console.WriteLine("Total C# benchmark time: " + gT
+        System.Console.WriteLine("Total C# benchmark time: " + result
             + " ms");
         // print a timestamp
         System.Console.WriteLine("End C# benchmark");
