@@ -10,9 +10,8 @@ class BenchmarkCSharp
 
         BenchmarkCSharp benchhash = new BenchmarkCSharp();
         object htimems = benchhash.hashtest(hashsize*1000);
-        object totaltime = htimems;
 
-        System.Console.WriteLine("Total C# benchmark time: " + totaltime + " ms");
+        System.Console.WriteLine("Total C# benchmark time: " + htimems + " ms");
 
         Console.WriteLine("End C# benchmark");
     }
@@ -45,7 +44,6 @@ class BenchmarkCSharp
         result = ((TimeSpan)elapsedTime).TotalMilliseconds;
         
         Console.WriteLine("HashMap elapsed time: " + result + " ms - " + numcheck);
-        object returnValue = result;
-        return returnValue;
+        return result;
     }
 }
