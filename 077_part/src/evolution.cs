@@ -100,9 +100,9 @@ public class DerivedEntity : BaseEntity
             // rather than the 1 they held before removal.
             System.Reflection.RuntimeStructuralFieldInfo f = new System.Reflection.RuntimeStructuralFieldInfo("Tag", typeof(int), 0);
             System.Reflection.NativeStructural.addField(typeof(BaseEntity), f);
-            int value = (int)a.Tag;
+            int value = a.Tag;
             System.Console.WriteLine("\n" + value + ". GOOD, the attribute a was added to the object a.");
-            value = (int)b.Tag;
+            value = b.Tag;
             System.Console.WriteLine(value + ". GOOD, the attribute a was added to the object b.\n");
         }
         catch (System.Exception e)
