@@ -39,7 +39,7 @@ public static void Main(string[] args) {
   TestBed t = new TestBed(); 
 
  // create new Punto, instance to use
-  Punto temp = new Punto();
+  Punto p = new Punto();
  
  // Create a New Structural Field
   RuntimeStructuralFieldInfo fldTest1 = 
@@ -54,15 +54,14 @@ public static void Main(string[] args) {
 	object[] myargs;
   object myMet;
 
-	object[] args2 = new object[]{-78, null};
-	myargs = args2;
+	myargs = new object[]{-78, null};
 	
   try{
 	{
 	// Add new method which takes as parameter another existing method
 	  NativeStructural.addMethod (t.GetType(), methodPuntoFoo);
           // Punto's own x is -3, so this prints -3 + -78 = -81.
-          Console.WriteLine("'NORMAL' CALL: " + temp.foo(-78, null) + "\n");	
+          Console.WriteLine("'NORMAL' CALL: " + p.foo(-78, null) + "\n");	
 	//Check the new method within the class
 	  myMet = NativeStructural.getMethod (t, methodPuntoFoo.ToString());
 	  // Looked up by methodPuntoFoo.ToString(), so the key is the reflection signature text, not
@@ -82,7 +81,7 @@ public static void Main(string[] args) {
 
 
  // Call the original method again
-    Console.WriteLine("'NORMAL' CALL: " + temp.foo(-78, null) + "\n");
+    Console.WriteLine("'NORMAL' CALL: " + p.foo(-78, null) + "\n");
 
 }
  
