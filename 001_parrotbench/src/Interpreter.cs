@@ -72,8 +72,7 @@ namespace parrotbench
         /// </summary>
         public static object len(object x)
         {
-            int length = ((object[])x)[0].ToString().Length;
-            return length;
+            return ((object[])x)[0].ToString().Length;
         }
 
         //#-----------------------
@@ -128,17 +127,13 @@ namespace parrotbench
             {">",new lambda((object x, object y)=>{ return ((IComparable)x).CompareTo(y) > 0;})},
             {">=",new lambda((object x, object y)=>{ return ((IComparable)x).CompareTo(y) >= 0;})},
             {"|",new lambda((object x, object y)=>{ return ((long)(double)x) | ((long)(double)y);})},
-            {"^",new lambda((object x, object y)=>{ object z= ((long)(double)x) ^ ((long)(double)y);
-                return z;})},
-            {"&",new lambda((object x, object y)=>{object z =((long)(double)x) & ((long)(double)y);
-                return z;})},
-            {"<<",new lambda((object x, object y)=>{object z= ((long)(double)x) << (int)(double)y;
-                return z;})},
+            {"^",new lambda((object x, object y)=>{ return ((long)(double)x) ^ ((long)(double)y);})},
+            {"&",new lambda((object x, object y)=>{ return ((long)(double)x) & ((long)(double)y);})},
+            {"<<",new lambda((object x, object y)=>{ return ((long)(double)x) << (int)(double)y;})},
             {">>",new lambda((object x, object y)=>{ return ((long)(double)x) >> (int)(double)y;})},
             {"+",new lambda((object x, object y)=>{ return (double)x + (double)y;})},
             {"-",new lambda((object x, object y)=>{ return (double)x - (double)y;})},
-            {"*",new lambda((object x, object y)=>{object z = (double)x * (double)y;
-                return z;})},
+            {"*",new lambda((object x, object y)=>{ return (double)x * (double)y;})},
             {"/",new lambda((object x, object y)=>{ return (double)x / (double)y;})},
             {"%",new lambda((object x, object y)=>{ return (double)x % (double)y;})},
             {"//",new lambda((object x, object y)=>{ return (double)(long)((double)x / (double)y);})},
@@ -302,7 +297,7 @@ namespace parrotbench
         {
             if (s == null || s == "") return 0;
 
-            double x = (double)(s[0] << 7);
+            double x = s[0] << 7;
             char c = 'a';
             for (int i = 0; i < s.Length; i++)
             {
@@ -712,7 +707,7 @@ namespace parrotbench
                 ArrayList toks = new ArrayList();
 
                 // The end marker ends a line too, so no loop reads past the end of the source.
-                char[] VBAR = {'\r', '\n', '\x1A' };
+                char[] NEWLINES = {'\r', '\n', '\x1A' };
                 char[] QUOTE = {'\"', '\'' };
                 char[] WS = { ' ', '\t' };
                 string[] ops = { "<<", ">>", "<=", ">=", "==", "!=", "//", "**" };
@@ -758,7 +753,7 @@ namespace parrotbench
                     // Comment-only lines are skipped before the indentation check, so they never
                     // emit INDENT or DEDENT.
                     if (c == '#')
-                        while (Array.IndexOf(VBAR, c) == -1) // not \r, \n or the end marker
+                        while (Array.IndexOf(NEWLINES, c) == -1) // not \r, \n or the end marker
                             c = this.getc();
                     else
                     {
@@ -781,7 +776,7 @@ namespace parrotbench
                             }
                         }
 
-                        while (Array.IndexOf(VBAR, c) == -1)    // not \r, \n or the end marker
+                        while (Array.IndexOf(NEWLINES, c) == -1)    // not \r, \n or the end marker
                         {
 
                             if (char.IsLetter(c) || c == '_')
@@ -816,7 +811,7 @@ namespace parrotbench
                                 // both quotes.
                                 while (c.ToString() != delim)
                                 {
-                                    if (Array.IndexOf(VBAR, c) != -1)
+                                    if (Array.IndexOf(NEWLINES, c) != -1)
                                     {
                                         if (c == '\x1A') throw new Exception("SyntaxError: EOF in string");
                                         else throw new Exception("unescaped " + c + " in string");
@@ -836,7 +831,7 @@ namespace parrotbench
                                 toks.Add(new Pair(Interpreter.STRING, s));
                             }
                             else if (c == '#')
-                                while (Array.IndexOf(VBAR, c) == -1)
+                                while (Array.IndexOf(NEWLINES, c) == -1)
                                     c = this.getc();
                             else if (Array.IndexOf(WS, c) != -1)
                                 c = this.getc();
@@ -1078,9 +1073,9 @@ namespace parrotbench
                 makeLocals(args);
                 try
                 {
-                    foreach (object antehole in geneval(body, globals, locals))
+                    foreach (object value in geneval(body, globals, locals))
                     {
-                        returnables.Add(antehole);
+                        returnables.Add(value);
                     }
                 }
                 catch (DoReturn val)
@@ -1149,11 +1144,11 @@ namespace parrotbench
             private IEnumerable body;
             public Define(string name, object[] args, IEnumerable body)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Define.__init__", null);
-                    y.__call__(new object[] {name,args,body});
+                    trace = new instrumentCall("Define.__init__", null);
+                    trace.__call__(new object[] {name,args,body});
                 }
 
                 this.name = name;
@@ -1161,16 +1156,16 @@ namespace parrotbench
                 this.body = body;
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             public override string ToString()
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Define.__repr__", null);
-                    y.__call__(null);
+                    trace = new instrumentCall("Define.__repr__", null);
+                    trace.__call__(null);
                 }
                 StringBuilder sb = new StringBuilder(25);
                 sb.Append(this.GetType().Name);
@@ -1186,7 +1181,7 @@ namespace parrotbench
                 sb.Append("], ...)");
 
                 if (Node.instrument)
-                    y.return_call(sb.ToString());
+                    trace.return_call(sb.ToString());
                 return sb.ToString();
             }
 
@@ -1196,23 +1191,23 @@ namespace parrotbench
             /// </summary>
             public override object eval(Dict globals, Dict locals)
             {
-                object y;
-                instrumentCall x = null;
+                object function;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    x = new instrumentCall("Define.eval", null);
-                    x.__call__(new object[] { globals, locals });
+                    trace = new instrumentCall("Define.eval", null);
+                    trace.__call__(new object[] { globals, locals });
                 }
                 if (Interpreter.isgenerator(this.body))
-                    y = new Generator(name, args, body, globals);
+                    function = new Generator(name, args, body, globals);
 
                 else
-                    y = new Function(name, args, body, globals);
+                    function = new Function(name, args, body, globals);
 
-                globals[name] = y; //the dynmaically made function is added to the global variable space
+                globals[name] = function; //the dynmaically made function is added to the global variable space
 
                 if (Node.instrument)
-                    x.return_call(null);
+                    trace.return_call(null);
                 return null;
 
 			}
@@ -1225,27 +1220,27 @@ namespace parrotbench
             private IEnumerable body;
             public For(Node var, Node seq, IEnumerable body)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("For.__init__", null);
-                    y.__call__(new object[] { var, seq, body});
+                    trace = new instrumentCall("For.__init__", null);
+                    trace.__call__(new object[] { var, seq, body});
                 }
                 this.var = var;
                 this.seq = seq;
                 this.body = body;
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             public override string ToString()
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("For.__repr__", null);
-                    y.__call__(null);
+                    trace = new instrumentCall("For.__repr__", null);
+                    trace.__call__(null);
                 }
                 StringBuilder sb = new StringBuilder(25);
                 sb.Append(this.GetType().Name);
@@ -1255,7 +1250,7 @@ namespace parrotbench
                 sb.Append(seq.ToString());
                 sb.Append(", ...)");
                 if (Node.instrument)
-                    y.return_call(sb.ToString());
+                    trace.return_call(sb.ToString());
                 return sb.ToString();
             }
 
@@ -1266,11 +1261,11 @@ namespace parrotbench
 
             public override object eval(Dict globals, Dict locals)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("For.eval", null);
-                    y.__call__(new object[] { globals, locals });
+                    trace = new instrumentCall("For.eval", null);
+                    trace.__call__(new object[] { globals, locals });
                 }
                 // The sequence is evaluated once, before the first pass. Each item is bound
                 // through the target node's assign, so a tuple target unpacks an ArrayList.
@@ -1287,7 +1282,7 @@ namespace parrotbench
                     }
                 }
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
                 return null;
 			}
             /// <summary>
@@ -1489,17 +1484,17 @@ namespace parrotbench
             private Node expr;
             public Yield(Node expr)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Yield.__init__", null);
-                    y.__call__(new object[] { expr });
+                    trace = new instrumentCall("Yield.__init__", null);
+                    trace.__call__(new object[] { expr });
                 }
 
                 this.expr = expr;
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             /// <summary>
@@ -1515,11 +1510,11 @@ namespace parrotbench
 
             public override string ToString()
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Yield.__repr__", null);
-                    y.__call__(null);
+                    trace = new instrumentCall("Yield.__repr__", null);
+                    trace.__call__(null);
                 }
 
                 StringBuilder sb = new StringBuilder(25);
@@ -1529,21 +1524,21 @@ namespace parrotbench
                 sb.Append(")");
 
                 if (Node.instrument)
-                    y.return_call(sb.ToString());
+                    trace.return_call(sb.ToString());
                 return sb.ToString();
             }
 
             public override bool isgenerator()
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Yield.isgenerator", null);
-                    y.__call__(null);
+                    trace = new instrumentCall("Yield.isgenerator", null);
+                    trace.__call__(null);
                 }
 
                 if (Node.instrument)
-                    y.return_call(true);
+                    trace.return_call(true);
                 return true;
             }
 
@@ -1554,11 +1549,11 @@ namespace parrotbench
             /// </summary>
             public override IEnumerable geneval(Dict globals, Dict locals)
             {
-                instrumentCall y2 = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y2 = new instrumentCall("Yield.geneval", null);
-                    y2.__call__(new object[] { globals, locals });
+                    trace = new instrumentCall("Yield.geneval", null);
+                    trace.__call__(new object[] { globals, locals });
                 }
 
                 object val;
@@ -1569,7 +1564,7 @@ namespace parrotbench
 
                 toReturn.Add(val);
                 if (Node.instrument)
-                    y2.return_call("<generator object at " + 0 + ">");
+                    trace.return_call("<generator object at " + 0 + ">");
 
                 return toReturn;
             }
@@ -1640,27 +1635,27 @@ namespace parrotbench
 
             public Assign(object[] lhs, Node expr)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Assign.__init__", null);
-                    y.__call__(new object[] { lhs, expr });
+                    trace = new instrumentCall("Assign.__init__", null);
+                    trace.__call__(new object[] { lhs, expr });
                 }
 
                 this.lhs = lhs;
                 this.expr = expr;
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             public override string ToString()
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Assign.__repr__", null);
-                    y.__call__(null);
+                    trace = new instrumentCall("Assign.__repr__", null);
+                    trace.__call__(null);
                 }
 
                 StringBuilder sb = new StringBuilder(25);
@@ -1680,7 +1675,7 @@ namespace parrotbench
                 sb.Append(expr.ToString());
                 sb.Append(")");
                 if (Node.instrument)
-                    y.return_call(sb.ToString());
+                    trace.return_call(sb.ToString());
                 return sb.ToString();
             }
 
@@ -1690,22 +1685,20 @@ namespace parrotbench
             /// </summary>
             public override object eval(Dict globals, Dict locals)
             {
-                instrumentCall x = null;
+                instrumentCall trace = null;
                 object nval;
-                Node l;
                 if (Node.instrument)
                 {
-                    x = new instrumentCall("Assign.eval", null);
-                    x.__call__(new object[] { globals, locals });
+                    trace = new instrumentCall("Assign.eval", null);
+                    trace.__call__(new object[] { globals, locals });
                 }
                 nval = this.expr.eval(globals, locals);
                 foreach (Node item in this.lhs)
                 {
-                    l = item;
-                    l.assign(nval, globals, locals);
+                    item.assign(nval, globals, locals);
                 }
                 if (Node.instrument)
-                    x.return_call(null);
+                    trace.return_call(null);
                 return null;
 			}
         }
@@ -1716,26 +1709,26 @@ namespace parrotbench
 
             public Exprs(Node[] exprs)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Exprs.__init__", null);
-                    y.__call__(exprs);
+                    trace = new instrumentCall("Exprs.__init__", null);
+                    trace.__call__(exprs);
                 }
 
                 this.exprs = exprs;
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             public override string ToString()
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Exprs.__repr__", null);
-                    y.__call__(this.exprs);
+                    trace = new instrumentCall("Exprs.__repr__", null);
+                    trace.__call__(this.exprs);
                 }
 
                 StringBuilder sb = new StringBuilder(25);
@@ -1754,7 +1747,7 @@ namespace parrotbench
                 sb.Append("])");
 
                 if (Node.instrument)
-                    y.return_call(sb.ToString());
+                    trace.return_call(sb.ToString());
                 return sb.ToString();
             }
 
@@ -1764,12 +1757,12 @@ namespace parrotbench
             /// </summary>
             public override object eval(Dict globals, Dict locals)
             {
-                instrumentCall x = null;
+                instrumentCall trace = null;
                 ArrayList values;
                 if (Node.instrument)
                 {
-                    x = new instrumentCall("Exprs.eval", null);
-                    x.__call__(new object[] { globals, locals });
+                    trace = new instrumentCall("Exprs.eval", null);
+                    trace.__call__(new object[] { globals, locals });
                 }
 
                 values = new ArrayList();
@@ -1778,7 +1771,7 @@ namespace parrotbench
                     values.Add(new Tuple(expr.eval(globals, locals), expr));
 				}
 				if (Node.instrument)
-                    x.return_call(values);
+                    trace.return_call(values);
                 return values;
             }
 
@@ -1786,12 +1779,12 @@ namespace parrotbench
             public override void assign(object vals, Dict globals, Dict locals)
             {
                 ArrayList temp = (ArrayList)vals;
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 int i;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Exprs.assign", null);
-                    y.__call__(new object[] {temp, globals, locals });
+                    trace = new instrumentCall("Exprs.assign", null);
+                    trace.__call__(new object[] {temp, globals, locals });
 				}
                 i = 0;
                 // Unpacking needs exactly as many values as targets. A mismatch throws before any
@@ -1804,7 +1797,7 @@ namespace parrotbench
                 }
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
         }
         public class Binop : Node
@@ -1815,11 +1808,11 @@ namespace parrotbench
             lambda opeval;
             public Binop(Node left, string op, Node right)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Binop.__init__", null);
-                    y.__call__(new object[] { left, op, right });
+                    trace = new instrumentCall("Binop.__init__", null);
+                    trace.__call__(new object[] { left, op, right });
                 }
 
                 this.left = left;
@@ -1830,16 +1823,16 @@ namespace parrotbench
                 this.opeval = (lambda)dispatch[op];
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             public override string ToString()
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Binop.__repr__", null);
-                    y.__call__(null);
+                    trace = new instrumentCall("Binop.__repr__", null);
+                    trace.__call__(null);
                 }
                 
                 StringBuilder sb = new StringBuilder();
@@ -1854,17 +1847,17 @@ namespace parrotbench
 
 
                 if (Node.instrument)
-                    y.return_call(sb.ToString());
+                    trace.return_call(sb.ToString());
                 return sb.ToString();
             }
 
             public override object eval(Dict globals, Dict locals)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Binop.eval", null);
-                    y.__call__(new object[] { globals, locals });
+                    trace = new instrumentCall("Binop.eval", null);
+                    trace.__call__(new object[] { globals, locals });
 
                 }
                 object l = left.eval(globals, locals);
@@ -1911,7 +1904,7 @@ namespace parrotbench
 
                 object q = this.opeval(l, r);
                 if (Node.instrument)
-                    y.return_call(q);
+                    trace.return_call(q);
                 return q;
 			}
         }
@@ -1922,27 +1915,27 @@ namespace parrotbench
             private string name;
             public Attribute(Node expr, string name)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Attribute.__init__", null);
-                    y.__call__(new object[] { expr, name });
+                    trace = new instrumentCall("Attribute.__init__", null);
+                    trace.__call__(new object[] { expr, name });
                 }
 
                 this.expr = expr;
                 this.name = name;
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             public override string ToString()
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Attribute.__repr__", null);
-                    y.__call__(null);
+                    trace = new instrumentCall("Attribute.__repr__", null);
+                    trace.__call__(null);
                 }
 
                 StringBuilder sb = new StringBuilder(25);
@@ -1953,17 +1946,17 @@ namespace parrotbench
                 sb.Append(name.ToString());
                 sb.Append(")");
                 if (Node.instrument)
-                    y.return_call(sb.ToString());
+                    trace.return_call(sb.ToString());
                 return sb.ToString();
             }
 
             public override object eval(Dict globals, Dict locals)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Attribute.eval", null);
-                    y.__call__(new object[] { globals, locals });
+                    trace = new instrumentCall("Attribute.eval", null);
+                    trace.__call__(new object[] { globals, locals });
 
                 }
                 object l = this.expr.eval(globals, locals);
@@ -1971,7 +1964,7 @@ namespace parrotbench
                 // null when there is no such field.
                 object r = l.GetType().GetField(this.name)?.GetValue(l);
                 if (Node.instrument)
-                    y.return_call(r);
+                    trace.return_call(r);
                 return r;
             }
         }
@@ -1982,27 +1975,27 @@ namespace parrotbench
             private Node index;
             public Index(Node expr, Node index)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Index.__init__", null);
-                    y.__call__(new object[] { expr, index });
+                    trace = new instrumentCall("Index.__init__", null);
+                    trace.__call__(new object[] { expr, index });
                 }
 
                 this.expr = expr;
                 this.index = index;
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             public override string ToString()
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Index.__repr__", null);
-                    y.__call__(new object[] { expr, index });
+                    trace = new instrumentCall("Index.__repr__", null);
+                    trace.__call__(new object[] { expr, index });
                 }
                 StringBuilder sb = new StringBuilder(25);
                 sb.Append(this.GetType().Name);
@@ -2012,17 +2005,17 @@ namespace parrotbench
                 sb.Append(index.ToString());
                 sb.Append(")");
                 if (Node.instrument)
-                    y.return_call(sb.ToString());
+                    trace.return_call(sb.ToString());
                 return sb.ToString();
             }
 
             public override object eval(Dict globals, Dict locals)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Index.eval", null);
-                    y.__call__(new object[] { globals, locals });
+                    trace = new instrumentCall("Index.eval", null);
+                    trace.__call__(new object[] { globals, locals });
                 }
 
                 object expr = this.expr.eval(globals, locals);
@@ -2043,23 +2036,23 @@ namespace parrotbench
                     // the boxed long of a numeric literal.
                     object q = ((object[])expr)[Convert.ToInt32(this.index.eval(globals, locals))];
                     if (Node.instrument)
-                        y.return_call(q);
+                        trace.return_call(q);
                     return q;
                 }
 			}
             public override void assign(object val, Dict globals, Dict locals)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Index.assign", null);
-                    y.__call__(new object[] { val, globals, locals });
+                    trace = new instrumentCall("Index.assign", null);
+                    trace.__call__(new object[] { val, globals, locals });
 
                 }
                 object[] expr = (object[])this.expr.eval(globals, locals);
                 expr[Convert.ToInt32(this.index.eval(globals, locals))] = val;
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
         }
@@ -2070,11 +2063,11 @@ namespace parrotbench
             private object args;
             public Call(Node expr, object args)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Call.__init__", null);
-                    y.__call__(new object[] { expr, args });
+                    trace = new instrumentCall("Call.__init__", null);
+                    trace.__call__(new object[] { expr, args });
                 }
 
                 // A single argument node is wrapped into a one-element array, and a Node[] from
@@ -2090,16 +2083,16 @@ namespace parrotbench
                 this.expr = expr;
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             public override string ToString()
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Call.__repr__", null);
-                    y.__call__(null);
+                    trace = new instrumentCall("Call.__repr__", null);
+                    trace.__call__(null);
                 }
                 StringBuilder sb = new StringBuilder(25);
                 sb.Append(this.GetType().Name);
@@ -2113,17 +2106,17 @@ namespace parrotbench
                 }
                 else sb.Append("null)");
                 if (Node.instrument)
-                    y.return_call(sb.ToString());
+                    trace.return_call(sb.ToString());
                 return sb.ToString();
             }
 
             public override object eval(Dict globals, Dict locals)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Call.eval", null);
-                    y.__call__(new object[] { globals, locals });
+                    trace = new instrumentCall("Call.eval", null);
+                    trace.__call__(new object[] { globals, locals });
                 }
 
                 object val = expr.eval(globals, locals);
@@ -2153,10 +2146,10 @@ namespace parrotbench
                 // Only builtins (ord, len) are callable from an expression, because the callee is
                 // cast to BuiltinFunction. User Functions are called from Main through __call__.
                 BuiltinFunction a = (BuiltinFunction)val;
-                object pelis = a(args);
+                object result = a(args);
                 if (Node.instrument)
-                    y.return_call(pelis);
-                return pelis;
+                    trace.return_call(result);
+                return result;
             }
         }
 
@@ -2166,11 +2159,11 @@ namespace parrotbench
             protected object val;
             public Literal(string literal)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Literal.__init__", null);
-                    y.__call__(new object[] { literal });
+                    trace = new instrumentCall("Literal.__init__", null);
+                    trace.__call__(new object[] { literal });
                 }
                 this.literal = literal;
                 // The value is computed once, here. Because this runs inside the base constructor,
@@ -2179,32 +2172,32 @@ namespace parrotbench
                 val = this.evalit(null);
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             public abstract object evalit(string octals);
 
             public override object eval(Dict globals, Dict locals)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Literal.eval", null);
-                    y.__call__(new object[] { globals, locals });
+                    trace = new instrumentCall("Literal.eval", null);
+                    trace.__call__(new object[] { globals, locals });
                 }
 
                 if (Node.instrument)
-                    y.return_call(val);
+                    trace.return_call(val);
                 return val;
             }
 
             public override string ToString()
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Literal.__repr__", null);
-                    y.__call__(null);
+                    trace = new instrumentCall("Literal.__repr__", null);
+                    trace.__call__(null);
                 }
 
                 StringBuilder sb = new StringBuilder(25);
@@ -2213,7 +2206,7 @@ namespace parrotbench
                 sb.Append(this.literal.ToString());
                 sb.Append(")");
                 if (Node.instrument)
-                    y.return_call(sb.ToString());
+                    trace.return_call(sb.ToString());
                 return sb.ToString();
             }
         }
@@ -2224,23 +2217,23 @@ namespace parrotbench
         {
             public String(string literal) : base(literal) 
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("String.__init__", null);
-                    y.__call__(new object[] { literal });
+                    trace = new instrumentCall("String.__init__", null);
+                    trace.__call__(new object[] { literal });
                 }
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             public override object evalit(string octals)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("String.evalit", null);
-                    y.__call__(new object[] { octals });
+                    trace = new instrumentCall("String.evalit", null);
+                    trace.__call__(new object[] { octals });
                 }
 
                 // A null argument selects the octal digit set.
@@ -2256,14 +2249,14 @@ namespace parrotbench
                 else
                 {
                     ArrayList nstr = new ArrayList();
-                    ArrayList tuff = new ArrayList(s.Length);
+                    ArrayList indexes = new ArrayList(s.Length);
                     int i;
                     for(i = 0; i < s.Length; ++i)
                     {
-                        tuff.Add(i);
+                        indexes.Add(i);
                     }
 
-                    IEnumerator it = tuff.GetEnumerator();
+                    IEnumerator it = indexes.GetEnumerator();
                     it.MoveNext();
                     
 
@@ -2271,7 +2264,7 @@ namespace parrotbench
                     string tmp, tmp2;
                     // j follows it, so the characters that an escape reads through it are not read
                     // again.
-                    for (int j = 0; j < tuff.Count; j = it.MoveNext() ? (int)it.Current : tuff.Count)
+                    for (int j = 0; j < indexes.Count; j = it.MoveNext() ? (int)it.Current : indexes.Count)
                     {
                         ch = s[j];
                         if (ch != '\\') nstr.Add(ch);
@@ -2314,7 +2307,7 @@ namespace parrotbench
 
                     string result = string.Concat(nstr.ToArray());
                     if (Node.instrument)
-                        y.return_call(result);
+                        trace.return_call(result);
                     return result;
                 }
             }
@@ -2324,32 +2317,32 @@ namespace parrotbench
         {
             public Number(string literal) : base(literal) 
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Number.__init__", null);
-                    y.__call__(new object[] { literal });
+                    trace = new instrumentCall("Number.__init__", null);
+                    trace.__call__(new object[] { literal });
                 }
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             public override object evalit(string octals)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Number.evalit", null);
-                    y.__call__(null);
+                    trace = new instrumentCall("Number.evalit", null);
+                    trace.__call__(null);
                 }
 
-                long a = (long)0;
+                long a = 0;
                 // Decimal digits only, as the scanner produces. A value outside the long range
                 // throws OverflowException.
                 a = Convert.ToInt64(this.literal);
                 if (Node.instrument)
-                    y.return_call(a);
+                    trace.return_call(a);
                 return a;
 			}
         }
@@ -2361,26 +2354,26 @@ namespace parrotbench
 
             public Name(string name)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Name.__init__", null);
-                    y.__call__(new object[] { name });
+                    trace = new instrumentCall("Name.__init__", null);
+                    trace.__call__(new object[] { name });
                 }
 
                 this.name = name;
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
 
             public override string ToString()
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Name.__repr__", null);
-                    y.__call__(null);
+                    trace = new instrumentCall("Name.__repr__", null);
+                    trace.__call__(null);
                 }
 
                 StringBuilder sb = new StringBuilder(25);
@@ -2388,7 +2381,7 @@ namespace parrotbench
                 sb.Append(this.name);
                 sb.Append(")");
                 if (Node.instrument)
-                    y.return_call(sb.ToString());
+                    trace.return_call(sb.ToString());
                 return sb.ToString();
             }
             /// <summary>
@@ -2397,13 +2390,13 @@ namespace parrotbench
             /// </summary>
             public override object eval(Dict globals, Dict locals)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 object val = null;
                 bool succeed = false;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Name.eval", null);
-                    y.__call__(new object[] { globals, locals });
+                    trace = new instrumentCall("Name.eval", null);
+                    trace.__call__(new object[] { globals, locals });
 
                 }
                 if (locals[name] != null)
@@ -2428,7 +2421,7 @@ namespace parrotbench
                 }
 
                 if (Node.instrument)
-                    y.return_call(val);
+                    trace.return_call(val);
 
                 if (succeed) return val;
 
@@ -2441,17 +2434,17 @@ namespace parrotbench
             /// </summary>
             public override void assign(object val, Dict globals, Dict locals)
             {
-                instrumentCall y = null;
+                instrumentCall trace = null;
                 if (Node.instrument)
                 {
-                    y = new instrumentCall("Name.assign", null);
-                    y.__call__(new object[] { val, globals, locals });
+                    trace = new instrumentCall("Name.assign", null);
+                    trace.__call__(new object[] { val, globals, locals });
                 }
 
                 locals[this.name] = val;
 
                 if (Node.instrument)
-                    y.return_call(null);
+                    trace.return_call(null);
             }
         }
         #endregion
@@ -2485,11 +2478,11 @@ namespace parrotbench
 
             public Pair nexttoken()
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.nexttoken", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.nexttoken", null);
+                    trace.__call__(null);
                 }
                 if (ie == null)
                     ie = this.scanner.tokenize();
@@ -2499,7 +2492,7 @@ namespace parrotbench
                 val = ((Pair)ie.Current).val;
 
                 if (instrument)
-                    mmm.return_call(new object[] { token, val });
+                    trace.return_call(new object[] { token, val });
 
                 return (Pair)ie.Current;
             }
@@ -2510,10 +2503,10 @@ namespace parrotbench
             /// </summary>
             public object expect(object token, object val2)
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 object x = null;
                 if (instrument)
-                    mmm = new instrumentCall("Parser.expect", null);
+                    trace = new instrumentCall("Parser.expect", null);
                 if (this.token != token)
                 {
                     throw new Exception("SyntaxError: Expected->" + this.token + ", found=" + token);
@@ -2521,25 +2514,25 @@ namespace parrotbench
                 if (val2 != null)
                     if (!(val.Equals(val2))) throw new Exception("SyntaxError");
                 if (instrument)
-                    mmm.__call__(new object[] { token, val2 });
+                    trace.__call__(new object[] { token, val2 });
 
                 if (instrument)
                     x = this.val;
                 val2 = this.val;
                 this.nexttoken();
                 if (instrument)
-                    mmm.return_call(x);
+                    trace.return_call(x);
 
                 return val2;
             }
 
             public IEnumerable parse()
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse", null);
+                    trace.__call__(null);
                 }
                 object q;
                 ArrayList nodes = new ArrayList();
@@ -2548,7 +2541,7 @@ namespace parrotbench
                     q = this.parse_stmt();
                     nodes.Add(q);
                     if (instrument)
-                        mmm.return_call(q);
+                        trace.return_call(q);
                 }
                 return nodes;
             }
@@ -2556,11 +2549,11 @@ namespace parrotbench
             public object parse_stmt()
             {
                 string[] prims = { "def", "for", "while", "if", "print", "return", "yield", "break" };
-                instrumentCall mmm = null; object w;
+                instrumentCall trace = null; object w;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_stmt", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse_stmt", null);
+                    trace.__call__(null);
                 }
                 // Keywords dispatch through reflection to a public method named "parse_" plus the
                 // keyword. Renaming one of these methods silently turns that keyword into an
@@ -2572,17 +2565,17 @@ namespace parrotbench
                     w = this.parse_simple();
 
                 if (instrument)
-                    mmm.return_call(w);
+                    trace.return_call(w);
                 return w;
             }
 
             public Define parse_def()
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_def", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse_def", null);
+                    trace.__call__(null);
                 }
                 this.expect(NAME, "def");
                 Define x;
@@ -2608,18 +2601,18 @@ namespace parrotbench
                 IEnumerable body = this.parse_body();
                 x = new Define(name, args.ToArray(), body);
                 if (instrument)
-                    mmm.return_call(x);
+                    trace.return_call(x);
 
                 return x;
             }
 
             public For parse_for()
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_for", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse_for", null);
+                    trace.__call__(null);
                 }
                 this.expect(NAME, "for");
                 For x;
@@ -2631,17 +2624,17 @@ namespace parrotbench
                 IEnumerable body = this.parse_body();
                 x = new For(var, seq, body);
                 if (instrument)
-                    mmm.return_call(x);
+                    trace.return_call(x);
                 return x;
             }
 
             public While parse_while()
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_while", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse_while", null);
+                    trace.__call__(null);
                 }
                 this.expect(NAME, "while");
                 While x;
@@ -2652,18 +2645,18 @@ namespace parrotbench
 
                 x = new While(test, body);
                 if (instrument)
-                    mmm.return_call(x);
+                    trace.return_call(x);
                 return x;
             }
 
             public If parse_if()
             {
                 IEnumerable elsebody = null;
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_if", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse_if", null);
+                    trace.__call__(null);
                 }
                 this.expect(NAME, "if");
                 If x;
@@ -2685,7 +2678,7 @@ namespace parrotbench
                 }
                 x = new If(test, body, elsebody);
                 if (instrument)
-                    mmm.return_call(x);
+                    trace.return_call(x);
                 return x;
             }
 
@@ -2694,11 +2687,11 @@ namespace parrotbench
             /// </summary>
             public IEnumerable parse_body()
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_body", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse_body", null);
+                    trace.__call__(null);
                 }
                 this.expect(INDENT, null);
                 ArrayList body = new ArrayList();
@@ -2709,7 +2702,7 @@ namespace parrotbench
                 }
                 this.expect(DEDENT, null);
                 if (instrument)
-                    mmm.return_call(body);
+                    trace.return_call(body);
                 return body;
             }
 
@@ -2723,11 +2716,11 @@ namespace parrotbench
 
             public Return parse_return()
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_return", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse_return", null);
+                    trace.__call__(null);
                 }
                 this.expect(NAME, "return");
                 Return x;
@@ -2739,17 +2732,17 @@ namespace parrotbench
                 this.expect(NEWLINE, null);
                 x = new Return(expr);
                 if (instrument)
-                    mmm.return_call(x);
+                    trace.return_call(x);
                 return x;
             }
 
             public Yield parse_yield()
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_yield", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse_yield", null);
+                    trace.__call__(null);
                 }
                 this.expect(NAME, "yield");
                 Yield x;
@@ -2757,7 +2750,7 @@ namespace parrotbench
                 this.expect(NEWLINE, null);
                 x = new Yield(expr);
                 if (instrument)
-                    mmm.return_call(x);
+                    trace.return_call(x);
                 return x;
 
             }
@@ -2771,11 +2764,11 @@ namespace parrotbench
 
             public Node parse_simple()
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_simple", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse_simple", null);
+                    trace.__call__(null);
                 }
                 Node w;
                 Node me = this.parse_exprs();
@@ -2794,7 +2787,7 @@ namespace parrotbench
                     this.expect(NEWLINE, null);
                     w = new Assign(assigns.ToArray(), me);
                     if (instrument)
-                        mmm.return_call(w);
+                        trace.return_call(w);
                     return w;
 
                 }
@@ -2803,18 +2796,18 @@ namespace parrotbench
                     this.expect(NEWLINE, null);
                     w = me;
                     if (instrument)
-                        mmm.return_call(w);
+                        trace.return_call(w);
                     return w;
                 }
             }
 
             public Node parse_exprs()
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_exprs", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse_exprs", null);
+                    trace.__call__(null);
                 }
                 Node w;
                 Node expr = this.parse_expr(0);
@@ -2825,7 +2818,7 @@ namespace parrotbench
                 {
                     w = expr;
                     if (instrument)
-                        mmm.return_call(w);
+                        trace.return_call(w);
                     return w;
                 }
 
@@ -2844,22 +2837,22 @@ namespace parrotbench
                 }
                 w = (new Exprs(p));
                 if (instrument)
-                    mmm.return_call(w);
+                    trace.return_call(w);
                 return w;
             }
 
             public Node parse_expr(int prio)
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 Node w;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_expr", null);
+                    trace = new instrumentCall("Parser.parse_expr", null);
                     if (prio != 0)
-                        mmm.__call__(new object[] { prio });
+                        trace.__call__(new object[] { prio });
 
                     else
-                        mmm.__call__(null);
+                        trace.__call__(null);
                 }
 
                 Node expr = this.parse_term();
@@ -2874,17 +2867,17 @@ namespace parrotbench
                 }
                 w = expr;
                 if (instrument)
-                    mmm.return_call(w);
+                    trace.return_call(w);
                 return w;
             }
 
             public Node parse_term()
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_term", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse_term", null);
+                    trace.__call__(null);
                 }
                 Node w;
                 Node expr = this.parse_atom();
@@ -2927,17 +2920,17 @@ namespace parrotbench
                 }
                 w = expr;
                 if (instrument)
-                    mmm.return_call(w);
+                    trace.return_call(w);
                 return w;
             }
 
             public Node parse_atom()
             {
-                instrumentCall mmm = null;
+                instrumentCall trace = null;
                 if (instrument)
                 {
-                    mmm = new instrumentCall("Parser.parse_atom", null);
-                    mmm.__call__(null);
+                    trace = new instrumentCall("Parser.parse_atom", null);
+                    trace.__call__(null);
                 }
                 Node w;
                 // Parentheses only group, and a comma list inside them becomes an Exprs.
@@ -2956,7 +2949,7 @@ namespace parrotbench
                     w = new Number(this.expect(NUMBER, null).ToString());
                 else throw new Exception("Syntax Error");
                 if (instrument)
-                    mmm.return_call(w);
+                    trace.return_call(w);
                 return w;
             }
             /// <summary>
@@ -3095,23 +3088,23 @@ namespace parrotbench
                 {
                     sb.Append(indent);
                     sb.Append("return (");
-                    object[] Buggar = (object[])result;
-                    for (int i = 0; i < Buggar.Length; i++)
+                    object[] array = (object[])result;
+                    for (int i = 0; i < array.Length; i++)
                     {
-                        if (Buggar[i] != null)
+                        if (array[i] != null)
                         {
-                            if ((i + 1) == Buggar.Length)
+                            if ((i + 1) == array.Length)
                             {
                                 sb.Append("'");
-                                sb.Append(Buggar[i]);
+                                sb.Append(array[i]);
                                 sb.Append("'");
                             }
                             else
                             {
                                 sb.Append("'");
-                                sb.Append(Buggar[i]);
+                                sb.Append(array[i]);
                                 sb.Append("'");
-                                if (Buggar[i + 1] != null) sb.Append(", ");
+                                if (array[i + 1] != null) sb.Append(", ");
                             }
                         }
                     }
@@ -3122,24 +3115,24 @@ namespace parrotbench
                 {
                     sb.Append(indent);
                     sb.Append("return [");
-                    ArrayList Boggar = (ArrayList)result;
+                    ArrayList list = (ArrayList)result;
 
-                    for (int i = 0; i < Boggar.Count; i++)
+                    for (int i = 0; i < list.Count; i++)
                     {
-                        if (Boggar[i] != null)
+                        if (list[i] != null)
                         {
-                            if ((i + 1) == Boggar.Count)
+                            if ((i + 1) == list.Count)
                             {
                                 sb.Append("'");
-                                sb.Append(Boggar[i]);
+                                sb.Append(list[i]);
                                 sb.Append("'");
                             }
                             else
                             {
                                 sb.Append("'");
-                                sb.Append(Boggar[i]);
+                                sb.Append(list[i]);
                                 sb.Append("'");
-                                if (Boggar[i + 1] != null) sb.Append(", ");
+                                if (list[i + 1] != null) sb.Append(", ");
                             }
                         }
                     }
