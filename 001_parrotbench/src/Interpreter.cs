@@ -456,7 +456,7 @@ namespace parrotbench
             eval(ast1, env1, env1);
 
             Function pifun1 = (Function)env1["pi"];
-            object p2_1 = pifun1.__call__(new object[0]);
+            object piValue1 = pifun1.__call__(new object[0]);
 
             lis = test2.__iter__();
             // Rewinds the shared enumerator, which the parse through test has already drained.
@@ -472,7 +472,7 @@ namespace parrotbench
             eval(ast2, env2, env2);
 
             Function pifun2 = (Function)env2["pi"];
-            object p3 = pifun2.__call__(new object[0]);
+            object piValue2 = pifun2.__call__(new object[0]);
 
 			ArrayList tmp1 = new ArrayList();
 			// Yield values accumulate in one static list across every generator call. This swaps
@@ -483,17 +483,17 @@ namespace parrotbench
 				tmp1.Add(tmpyield[i]);
 			}
 
-            // x wraps the same token enumerator that p2 consumed, so it must be rewound before p4
+            // x wraps the same token enumerator that p2 consumed, so it must be rewound before p3
             // can parse it again.
             x.Reset();
-            Parser p4 = new Parser(x);
-            IEnumerable ast3 = p4.parse();
+            Parser p3 = new Parser(x);
+            IEnumerable ast3 = p3.parse();
 
             Dict env3 = new Dict();
             eval(ast3, env3, env3);
 
             Function pifun3 = (Function)env3["pi"];
-            object p4_1 = pifun3.__call__(new object[0]);
+            object piValue3 = pifun3.__call__(new object[0]);
 
 			ArrayList tmp2 = new ArrayList();
 			ArrayList tmpyield2 = Yield.getLastValuesToReturn();
@@ -505,14 +505,14 @@ namespace parrotbench
 			string outputs = output.getvalue();
 
 
-            Function pifun5 = (Function)env3["pi"];
-            object p6dyn = pifun5.__call__(new object[0]);
+            Function pifun4 = (Function)env3["pi"];
+            object piValue4 = pifun4.__call__(new object[0]);
 
-			ArrayList tmp5 = new ArrayList();
-			ArrayList tmpyield5 = Yield.getLastValuesToReturn();
+			ArrayList tmp3 = new ArrayList();
+			ArrayList tmpyield3 = Yield.getLastValuesToReturn();
 			for (i = 0; (i < 10); i++)
 			{
-				tmp5.Add(tmpyield5[i]);
+				tmp3.Add(tmpyield3[i]);
 			}
 
 			DateTime timeAfter = DateTime.Now;
