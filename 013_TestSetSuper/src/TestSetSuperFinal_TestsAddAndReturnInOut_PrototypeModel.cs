@@ -136,9 +136,7 @@ namespace TestSetSuper
                     if (o[i] is MemberInfo)
                         l.Add(o[i]);
 
-                // ArrayList.ToArray() returns an object[], so the "as" cast here never yields
-                // null.
-                Object[] o2 = l.ToArray() as Object[];
+                Object[] o2 = l.ToArray();
                 mi = new MemberInfo[o2.Length];
 
                 for (int i = 0; i < mi.Length; i++)
